@@ -1,0 +1,72 @@
+using System;
+namespace Bralarex.UserControls.Cs
+{
+	/// <summary>
+	/// Each of these event argument types carries one read-only value, set in its constructor.
+	/// </summary>
+	public class CambiaDataTableEventArgs : EventArgs
+	{
+		private System.Data.DataTable bValore;
+		
+		public CambiaDataTableEventArgs(System.Data.DataTable value)
+		{
+			// The DataTable is kept by reference, so every handler sees the same table instance.
+			this.bValore = value;
+		}
+		public System.Data.DataTable Valore 
+		{
+			get 
+			{
+				return this.bValore;
+			}
+		}
+	}
+	public class CambiaBoleanoEventArgs : EventArgs
+	{
+		private bool bValore;
+		
+		public CambiaBoleanoEventArgs(bool value)
+		{
+			this.bValore = value;
+		}
+		public bool Valore 
+		{
+			get 
+			{
+				return this.bValore;
+			}
+		}
+	}
+	public class CambiaInteroEventArgs : EventArgs
+	{
+		private int valore;
+		
+		public CambiaInteroEventArgs(int value)
+		{
+			this.valore = value;
+		}
+		public int Valore 
+		{
+			get 
+			{
+				return this.valore;
+			}
+		}
+	}
+	public class CambiaStringaEventArgs : EventArgs
+	{
+		private string valore;
+		
+		public CambiaStringaEventArgs(string value)
+		{
+			this.valore = value;
+		}
+		public string Valore 
+		{
+			get 
+			{
+				return this.valore;
+			}
+		}
+	}
+}

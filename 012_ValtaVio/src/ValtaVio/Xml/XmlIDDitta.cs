@@ -1,0 +1,17 @@
+namespace ValtaVio.Xml
+{
+	/// <summary>
+	/// Riceve l'id della ditta da trasferire
+	/// </summary>
+	public class XmlIDDitta:Bralarex.Xml.XmlBralarex
+	{
+		public XmlIDDitta(string NomeAzienda) : base(@"\data\ambiente\ditte.xml",true)
+		{
+			// The company name goes into the attribute test unchanged. The match is exact and
+			// depends on case.
+			XPathQuery="*/DITTA[@nome='{0}']";
+			XPathQuery=string.Format(XPathQuery, NomeAzienda);
+			Nodo=CercaNodoXPath();
+		}
+	}
+}
