@@ -1,5 +1,5 @@
 using System;
-using Bralarex.Xml;
+using ValtaVio.Xml;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -41,7 +41,7 @@ namespace Bralarex.Applicazioni.Cs
 			// The extension, dot included, selects the configuration node; its "nome" attribute
 			// names the program.
 			string Estensione=System.IO.Path.GetExtension(percorso);
-			XmlDocumenti=new Bralarex.Xml.XmlDocumenti(Estensione);
+			XmlDocumenti=new ValtaVio.Xml.XmlDocumenti(Estensione);
 			string AppDefault=XmlDocumenti.Nodo.Attributes.GetNamedItem("nome").Value;
 			ApriFile(percorso, AppDefault);
 		}
@@ -161,7 +161,7 @@ namespace Bralarex.Applicazioni.Cs
 		public string Applicazione(string percorso)
 		{
 			string Estensione=System.IO.Path.GetExtension(percorso);
-			XmlDocumenti=new Bralarex.Xml.XmlDocumenti(Estensione);
+			XmlDocumenti=new ValtaVio.Xml.XmlDocumenti(Estensione);
 			string AppDefault=XmlDocumenti.Nodo.Attributes.GetNamedItem("nome").Value;
 			return AppDefault;
 		}

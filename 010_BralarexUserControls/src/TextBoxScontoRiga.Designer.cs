@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using ApplicazioniEsterne;
 using Bralarex.UserControls.Cs;
 
 namespace Bralarex.UserControls

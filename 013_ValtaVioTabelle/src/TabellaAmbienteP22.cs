@@ -2,7 +2,6 @@ using System;
 using System.Data ;
 using System.Collections;
 using ValtaVio;
-using ValtaVio.Record ;
 
 namespace ValtaVio.Tabelle 
 {

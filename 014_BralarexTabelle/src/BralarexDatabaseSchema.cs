@@ -1,4 +1,5 @@
 using System;
+using ValtaVio.Tabelle;
 using System.Data;
 
 namespace Bralarex.Tabelle

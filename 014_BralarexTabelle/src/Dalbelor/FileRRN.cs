@@ -1,5 +1,5 @@
 using System;
-using Bralarex.Utility.FunzioniTempo;
+using ValtaVio.Tabelle;
 using System.IO;
 namespace Bralarex.Tabelle.Dalbelor
 {

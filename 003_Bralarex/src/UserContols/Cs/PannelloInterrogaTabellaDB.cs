@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Bralarex.Tabelle;
+using ValtaVio.Tabelle;
 using Bralarex.UserControls.Cs;
 
 namespace Bralarex.UserContols.Cs

@@ -8,7 +8,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using ValtaVio.Xml;
-using ValtaVio.Utility;
 
 namespace ValtaVio.Tabelle
 {

@@ -19,30 +19,13 @@ namespace ValtaVio.Tabelle
     public delegate void PassaUnIntero(object sender, EventArgs e);
     #endregion
 
-    /// <summary>
-    /// Values are fixed explicitly, so they are safe to store as integers; 0 means no discount or
-    /// markup chosen.
-    /// </summary>
-    public enum TipoScontoMaggiorazione
-    {
-        /// <summary>
-        /// Default value of the enum, used when nothing has been selected.
-        /// </summary>
-        nondefinito = 0,
-        scontoPercentuale = 1,
-        maggiorazionePercentuale = 2,
-        somma = 3,
-        sottrazione = 4
-    }
 
 }
 namespace Bralarex.UserControls.Cs
 {
     #region delegate comparsi dopo
     public delegate void CambiaStringa(object sender, EventArgs e);
-    public delegate void CambiaIntero(object sender, EventArgs e);
     public delegate void CambiaDataTable(object sender, EventArgs e);
-    public delegate void CambiaBoleano(object sender, EventArgs e);
     #endregion
 }
 

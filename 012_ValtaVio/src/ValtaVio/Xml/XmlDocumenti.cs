@@ -3,7 +3,7 @@ using System.Xml;
 
 namespace ValtaVio.Xml
 {
-	public class XmlDocumenti : Bralarex.Xml.XmlBralarex
+	public class XmlDocumenti : ValtaVio.Xml.XmlBralarex
 	{
 		private string sPathRelativo = @"\data\ambiente\programmi_esterni.xml";
 		private string sPathSinistra = "";

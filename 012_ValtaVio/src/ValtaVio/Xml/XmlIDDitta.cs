@@ -3,7 +3,7 @@ namespace ValtaVio.Xml
 	/// <summary>
 	/// Riceve l'id della ditta da trasferire
 	/// </summary>
-	public class XmlIDDitta:Bralarex.Xml.XmlBralarex
+	public class XmlIDDitta:ValtaVio.Xml.XmlBralarex
 	{
 		public XmlIDDitta(string NomeAzienda) : base(@"\data\ambiente\ditte.xml",true)
 		{

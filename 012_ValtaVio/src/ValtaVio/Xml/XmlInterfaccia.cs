@@ -7,7 +7,7 @@ namespace ValtaVio.Xml
 	/// Legge il file di configurazione e mi riporta delle informazioni utili
 	/// per la creazione dell'interfaccia del programma
 	/// </summary>
-	public class Xmlinterfaccia:Bralarex.Xml.XmlBralarex
+	public class Xmlinterfaccia:ValtaVio.Xml.XmlBralarex
 	{
 		//Campi dell'interfaccia letti dal file di configurazione
 		private System.Collections.Hashtable HTcampi;

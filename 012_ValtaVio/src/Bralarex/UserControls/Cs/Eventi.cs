@@ -21,38 +21,6 @@ namespace Bralarex.UserControls.Cs
 			}
 		}
 	}
-	public class CambiaBoleanoEventArgs : EventArgs
-	{
-		private bool bValore;
-		
-		public CambiaBoleanoEventArgs(bool value)
-		{
-			this.bValore = value;
-		}
-		public bool Valore 
-		{
-			get 
-			{
-				return this.bValore;
-			}
-		}
-	}
-	public class CambiaInteroEventArgs : EventArgs
-	{
-		private int valore;
-		
-		public CambiaInteroEventArgs(int value)
-		{
-			this.valore = value;
-		}
-		public int Valore 
-		{
-			get 
-			{
-				return this.valore;
-			}
-		}
-	}
 	public class CambiaStringaEventArgs : EventArgs
 	{
 		private string valore;
