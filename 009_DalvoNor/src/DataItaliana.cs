@@ -824,7 +824,7 @@ namespace DalvoNor
 		{
 			DateTime time = DateAndTime.Now;
 			string giornosettimana = DateAndTime.WeekdayName(DateAndTime.Weekday(time, FirstDayOfWeek.Sunday), false, 
-			                                                 FirstDayOfWeek.System);
+			                                                 FirstDayOfWeek.Sunday);
 			if (giornosettimana == "Friday")
 			{
 				return "Venerdì";
@@ -844,7 +844,7 @@ namespace DalvoNor
 			else
 			{
 				return DateAndTime.WeekdayName(DateAndTime.Weekday(time, FirstDayOfWeek.Sunday), false, 
-				                               FirstDayOfWeek.System);
+				                               FirstDayOfWeek.Sunday);
 			}
 		}
 		/// <summary>
@@ -1300,9 +1300,8 @@ namespace DalvoNor
 
     /// <summary>
     /// Minutes between two hhmmss integers (alto minus basso), rounded to the nearest minute; e.g.
-    /// basso 83000, alto 101530 gives 6300 s, 105 minutes. Only 5- and 6-digit values are padded,
-    /// so a time before 01:00 loses its leading zeros and splits wrongly. The result is negative
-    /// when basso is later.
+    /// basso 83000, alto 101500 gives 6300 s, 105 minutes. Both values are padded to six digits, so a
+    /// time before 01:00 splits right too. The result is negative when basso is later.
     /// </summary>
     public int DiffOre(int basso, int alto)
     {
@@ -1310,11 +1309,11 @@ namespace DalvoNor
       string chh = Convert.ToString(alto);
       string aper = Convert.ToString(basso);
 
-      if (Strings.Len(chh) == 5)
+      while (Strings.Len(chh) < 6)
       {
         chh = "0" + chh;
       }
-      if (Strings.Len(aper) == 5)
+      while (Strings.Len(aper) < 6)
       {
         aper = "0" + aper;
       }
