@@ -138,7 +138,7 @@ namespace Bralarex.TimeFunction.Port
 		{
 			int bisestile=0;
 			
-			if(anno%4==0)
+			if(anno%400==0)
 			{
 				bisestile=1;
 			}
@@ -450,29 +450,6 @@ namespace Bralarex.TimeFunction.Port
 					// 1H:30':30".
 					secondi=Convert.ToInt32((tempoRichiesto-tempo)*60);
 				}
-				if (ore>0)
-				{
-					mioValore = mioValore + ore.ToString() + "H";
-				}
-				if(minuti>0)
-				{
-					if (ore>0)
-						mioValore+=":";
-					mioValore = mioValore +minuti.ToString() + "'";
-				}
-				if (secondi>0)
-				{
-					if (minuti>0)
-						mioValore+=":";
-					else
-					{
-						// When there are hours but no minutes, a zero-minute field is inserted.
-						// For example, 60.5 gives 1H:0':30".
-						if (ore>0)
-							mioValore+=":0':";
-					}
-					mioValore = mioValore +secondi.ToString() + "\"";
-				}
 			}
 			if(tipoTempoInIngresso=="s" || tipoTempoInIngresso=="S")
 			{
@@ -480,9 +457,32 @@ namespace Bralarex.TimeFunction.Port
 				{
 					//Asseganazione delle ore, minuti, secondi
 					ore=Convert.ToInt32(Math.Floor(tempo/3600));
-					minuti=Convert.ToInt32(Math.Round((tempo - (ore * 3600))/60,0));
+					minuti=Convert.ToInt32(Math.Floor((tempo - (ore * 3600))/60));
 					secondi=Convert.ToInt32(Math.Round(tempo-(ore* 3600)-(minuti*60),0));
 				}			
+			}
+			if (ore>0)
+			{
+				mioValore = mioValore + ore.ToString() + "H";
+			}
+			if(minuti>0)
+			{
+				if (ore>0)
+					mioValore+=":";
+				mioValore = mioValore +minuti.ToString() + "'";
+			}
+			if (secondi>0)
+			{
+				if (minuti>0)
+					mioValore+=":";
+				else
+				{
+					// When there are hours but no minutes, a zero-minute field is inserted.
+					// For example, 60.5 gives 1H:0':30".
+					if (ore>0)
+						mioValore+=":0':";
+				}
+				mioValore = mioValore +secondi.ToString() + "\"";
 			}
 			return mioValore;
 		}
@@ -1058,7 +1058,7 @@ namespace Bralarex.TimeFunction.Port
 			if(minuti>0)
 			{
 				ore=Convert.ToInt32(Math.Floor(Convert.ToDouble(minuti/60)));
-				minutirimanenti=Convert.ToInt32(Math.Round(Convert.ToDouble((minuti - (ore * 60)) / 60),0));
+				minutirimanenti=Convert.ToInt32(Math.Round(Convert.ToDouble(minuti - (ore * 60)),0));
 			}
 			risultato=ore.ToString() + "H : " + minutirimanenti.ToString()+ "'";
 			return risultato;

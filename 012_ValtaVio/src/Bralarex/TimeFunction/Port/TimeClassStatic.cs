@@ -531,11 +531,7 @@ namespace Bralarex.TimeFunction.Port
                 if (tempo > 0)
                 {
                     ore = Convert.ToInt32(Math.Floor(tempo / 3600));
-                    // Rounding here, instead of flooring, can push minuti up by one, which makes
-                    // the seconds on the next line negative. Example: 3599 seconds gives ore 0,
-                    // minuti 60 (from 59.98) and secondi -1. Negative seconds fail the > 0 test
-                    // below, so they never print.
-                    minuti = Convert.ToInt32(Math.Round((tempo - (ore * 3600)) / 60, 0));
+                    minuti = Convert.ToInt32(Math.Floor((tempo - (ore * 3600)) / 60));
                     secondi = Convert.ToInt32(Math.Round(tempo - (ore * 3600) - (minuti * 60), 0));
                 }
             }
