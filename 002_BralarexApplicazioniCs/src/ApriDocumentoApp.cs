@@ -60,8 +60,8 @@ namespace Bralarex.Applicazioni.Cs
 		/// <param name ="percorso">percorso del file riferito all'applicazione che lo deve</param>
 		public void ApriFile(string percorso, string applicazione, bool esterno)
 		{
-			// The unescaped path is kept because the rundll32 viewer receives it instead of the
-			// doubled-backslash form.
+			// The unescaped path is kept because the rundll32 viewer and the path check receive it
+			// instead of the doubled-backslash form.
 			string originale=percorso;
 			// Each backslash is doubled, then quadruple runs are cut back to two: "C:\a" becomes
 			// "C:\\a", and "\\\\srv" stays "\\srv" doubled once.
@@ -74,7 +74,7 @@ namespace Bralarex.Applicazioni.Cs
 			{
 				try
 				{
-					if(VerificheFile.IsValidPath(percorso))
+					if(VerificheFile.IsValidPath(originale))
 					{
 						if(applicazione.StartsWith("rundll32.exe"))
 						{

@@ -42,9 +42,9 @@ namespace Bralarex.Applicazioni.Cs
 				return null;
 			else
 			{
-				// A path with no backslash gives -1 and Substring throws
-				// ArgumentOutOfRangeException.
-				int lastSlash=path.LastIndexOf("\\");
+				// Cut at the running system's directory separator; a path with none gives -1 and
+				// Substring throws ArgumentOutOfRangeException.
+				int lastSlash=path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				return path.Substring(0,lastSlash);
 			}
 		}
