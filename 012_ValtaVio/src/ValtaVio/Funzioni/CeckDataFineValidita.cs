@@ -1,5 +1,4 @@
 using SpecialiMS.BibliotecheMS;
-using BibliotecheMS;
 using System.Data.SqlServerCe;
 
 
