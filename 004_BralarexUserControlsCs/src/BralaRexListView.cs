@@ -52,9 +52,15 @@ namespace Bralarex.UserControls.Cs
 
 		private void ListView_ColumnClick(object o, ColumnClickEventArgs e)
 		{
-			// Each click replaces the sorter with a comparer for the clicked column, so only the
-			// last clicked column decides the order.
-			this.ListViewItemSorter = new ListViewItemComparer(e.Column);
+			// The list's one sorter takes the clicked column, ascending; a second click on the same column
+			// reverses the order.
+			if (e.Column == lvwColumnSorter.SortColumn && lvwColumnSorter.Order == SortOrder.Ascending)
+				lvwColumnSorter.Order = SortOrder.Descending;
+			else
+				lvwColumnSorter.Order = SortOrder.Ascending;
+			lvwColumnSorter.SortColumn = e.Column;
+			this.ListViewItemSorter = lvwColumnSorter;
+			this.Sort();
 
 		}
 

@@ -19,6 +19,7 @@ namespace Bralarex.UserControls.Cs
         private ToolStripMenuItem EsportaEXCEL;
         private ToolStripMenuItem EsportaHTML;
         private System.Drawing.Color ColoreRigaBase;
+        private MecListViewColumnSorter lvwColumnSorter = new MecListViewColumnSorter();
 
         /// <summary>
         /// Write-only; it just sets Font, which replaces the Arial 8.25 set in InitializeComponent.
@@ -50,8 +51,15 @@ namespace Bralarex.UserControls.Cs
         // Click on column header
         private void ListView_ColumnClick(object o, ColumnClickEventArgs e)
         {
-            // Assigning an IComparer object to the ListViewItemSorter property automatically sorts the ListView control.
-            ListViewItemSorter = new ListViewItemComparer(e.Column);
+            // The list's one sorter takes the clicked column, ascending; a second click on the same column
+            // reverses the order.
+            if (e.Column == lvwColumnSorter.SortColumn && lvwColumnSorter.Order == SortOrder.Ascending)
+                lvwColumnSorter.Order = SortOrder.Descending;
+            else
+                lvwColumnSorter.Order = SortOrder.Ascending;
+            lvwColumnSorter.SortColumn = e.Column;
+            this.ListViewItemSorter = lvwColumnSorter;
+            this.Sort();
         }
         private void InitializeComponent()
         {

@@ -185,8 +185,15 @@ namespace Bralarex.UserControls.Cs
         // Click on column header
         private void ListView_ColumnClick(object o, ColumnClickEventArgs e)
         {
-            // Assigning an IComparer object to the ListViewItemSorter property automatically sorts the ListView control.
-            ListViewItemSorter = new ListViewItemComparer(e.Column);
+            // The list's one sorter takes the clicked column, ascending; a second click on the same column
+            // reverses the order.
+            if (e.Column == lvwColumnSorter.SortColumn && lvwColumnSorter.Order == SortOrder.Ascending)
+                lvwColumnSorter.Order = SortOrder.Descending;
+            else
+                lvwColumnSorter.Order = SortOrder.Ascending;
+            lvwColumnSorter.SortColumn = e.Column;
+            this.ListViewItemSorter = lvwColumnSorter;
+            this.Sort();
         }
         private void InitializeComponent()
         {
