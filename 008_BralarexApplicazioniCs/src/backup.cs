@@ -149,7 +149,7 @@ namespace Bralarex.Applicazioni.Cs
 			{
 				// Sub directories
 				if(Directory.Exists(Element))
-					CopyDirectory(Element, Dst + Path.GetFileName(Element));
+					BackupDirectory(Element, Dst + Path.GetFileName(Element));
 				// Files in directory
 				else
 				{

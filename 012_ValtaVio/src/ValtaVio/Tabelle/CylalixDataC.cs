@@ -309,7 +309,7 @@ namespace ValtaVio.Tabelle
             switch (DriveDatabase)
             {
                 case "XML":
-                    return dbw.GetDataSet(TableName, false);
+                    return dbw.GetDataSet(NomeTabella, false);
 
                 default:
                     return dbw.GetDataSet(query);
@@ -950,7 +950,7 @@ namespace ValtaVio.Tabelle
         {
             string query = "UPDATE {0}  SET {1} = '{2}'  WHERE {3} = {4} ";
 
-            query = String.Format(query, NomeTabella, nomeCampo, valore, NomeContatore, contatore);
+            query = String.Format(query, NomeTabella, nomeCampo, SqlBralarex.DaVirgolaAPunto(valore), NomeContatore, contatore);
             return query;
         }
 

@@ -196,6 +196,7 @@ namespace ValtaVio.Tabelle
             }
         }
 
+        [XmlIgnore]
         public DatabaseBralarex DatabaseBralarex
         {
             get
@@ -270,10 +271,10 @@ namespace ValtaVio.Tabelle
         }
 
         /// <summary>
-        /// Only the database is set. DataItaliana stays null, while DataOggi, AnnoCorrente and
-        /// Utente stay 0, so subclasses built this way see year 0.
+        /// As the default constructor, and the database is set.
         /// </summary>
         public RecordBralarex(DatabaseBralarex myDatabase)
+            : this()
         {
             this.DatabaseBralarex = myDatabase;
         }

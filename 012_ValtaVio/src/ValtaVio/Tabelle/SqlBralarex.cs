@@ -111,17 +111,15 @@ namespace ValtaVio.Tabelle
 		}
 
 		/// <summary>
-		/// Rewrites CONCAT(a,b,c) into a+b+c. The search is case-insensitive but the cut uses the
-		/// exact "CONCAT", so a lowercase "concat" alone makes IndexOf return -1 and Substring
-		/// throws.
+		/// Rewrites CONCAT(a,b,c) into a+b+c, whatever the case of CONCAT.
 		/// </summary>
 		private static string MekConcat(string s)
 		{
 			string k = s;
 			while( k.ToUpper().IndexOf("CONCAT") != -1 )
 			{
-				string r = k.Substring(0,k.IndexOf("CONCAT"));
-				k = k.Substring(k.IndexOf("CONCAT"));
+				string r = k.Substring(0,k.ToUpper().IndexOf("CONCAT"));
+				k = k.Substring(k.ToUpper().IndexOf("CONCAT"));
 				// Takes everything up to the first closing parenthesis, so nested calls inside
 				// CONCAT are cut at the inner one and every comma before it becomes a plus.
 				k = k.Substring(k.IndexOf("(")+1);
@@ -203,9 +201,7 @@ namespace ValtaVio.Tabelle
 			string sql = "ALTER TABLE {0} WITH NOCHECK ADD "+
 				"CONSTRAINT {2} "+
 				"DEFAULT ({3}) FOR {1}";
-			// The double is formatted with the current culture, so under a comma-decimal culture
-			// 1.5 becomes "1,5" and breaks the statement; DaVirgolaAPunto gives the dot form.
-			sql = String.Format(sql, nomeTabella, nomeCampo, "CK_"+nomeTabella+"_"+nomeCampo, defaultDouble);
+			sql = String.Format(sql, nomeTabella, nomeCampo, "CK_"+nomeTabella+"_"+nomeCampo, DaVirgolaAPunto(defaultDouble));
 			return sql;
 		}
 		public static string AlterTableConstraintINTSqlServerUTENTE(string nomeTabella)
@@ -419,9 +415,7 @@ namespace ValtaVio.Tabelle
 		public static string UpdateTableConstraintFloatSqlServer(string nomeTabella, string nomeCampo, double valore)
 		{
 			string sql = "UPDATE {0} SET {1} = {2}";
-			// Same culture rule as the float default: the value is not converted to a dot
-			// separator here.
-			sql = String.Format(sql, nomeTabella, nomeCampo, valore);
+			sql = String.Format(sql, nomeTabella, nomeCampo, DaVirgolaAPunto(valore));
 			return sql;
 		}
 		public static string CreateIndiceUnivoco(string nomeTabella, string nomeCampo)

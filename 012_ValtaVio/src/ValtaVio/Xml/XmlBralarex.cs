@@ -304,9 +304,8 @@ namespace ValtaVio.Xml
         }
         public XmlNodeList CaricaListaNodi(XmlNode Nodo)
         {
-            // The parameter is not used: the children are taken from the Nodo property, which
-            // holds the last node found by a search.
-            xNodeList = this.Nodo.ChildNodes;
+            // A null argument falls back to the last node found by a search.
+            xNodeList = (Nodo != null ? Nodo : this.Nodo).ChildNodes;
             if (xNodeList != null)
             {
                 return xNodeList;
