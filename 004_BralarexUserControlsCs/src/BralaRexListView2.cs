@@ -9,8 +9,7 @@ using Bralarex.Print.Html;
 namespace Bralarex.UserControls.Cs
 {
     /// <summary>
-    /// A variant without saved column layout or column reordering; only the Excel menu entry does
-    /// anything.
+    /// A variant without saved column layout or column reordering.
     /// </summary>
     public class BralaRexListView2 : System.Windows.Forms.ListView
     {
@@ -119,11 +118,19 @@ namespace Bralarex.UserControls.Cs
         {
             this.EsportaInExcel();
         }
-        /// <summary>
-        /// The HTML menu entry is wired to this handler, so clicking it has no effect.
-        /// </summary>
         private void EsportaHTML_Click(object sender, EventArgs e)
         {
+            if (this.Count > 0)
+            {
+                PaginaHTML pag = new PaginaHTML("ESPORTAZIONE");
+                pag.Pagina += TestataReport();
+                pag.CreaFileHtml("generico.html");
+                pag.VisualizzaPagina();
+            }
+            else
+            {
+                MessageBox.Show("Non ci sono dati esportabili");
+            }
         }
 
         /// <summary>

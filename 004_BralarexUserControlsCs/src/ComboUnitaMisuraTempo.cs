@@ -61,6 +61,8 @@ namespace Bralarex.UserControls.Cs
             dr[1] = "GIORNI";
             tblCombo.Rows.Add(dr);
 
+            // Its own BindingContext binds the list at once, so the default below holds on a form too.
+            this.BindingContext = new BindingContext();
             this.DataSource = tblCombo;
             this.DisplayMember = "DESCRIZIONE";
             this.ValueMember = "CODICE";

@@ -93,7 +93,7 @@ namespace Bralarex.UserControls.Cs
 		private void InitializeComponent()
 		{
 			this.Format = DateTimePickerFormat.Custom;
-			this.CustomFormat = "hh:mm:ss";
+			this.CustomFormat = "HH:mm:ss";
 			this.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, (byte)(0));
 			this.Size = new Size(96, 20);
 			this.Name = "BRALAREXTIME";
@@ -243,7 +243,7 @@ namespace Bralarex.UserControls.Cs
 		{
             if (DataItaliana == null)
                 DataItaliana = new DataItaliana();
-			if (this.OrarioMatematicoINT >= DataItaliana.DataOggiMatematicaInt() )
+			if (this.OrarioMatematicoINT >= DataItaliana.OraAdessoMatematicaInt() )
 			{
 				return true;
 			}
@@ -257,7 +257,7 @@ namespace Bralarex.UserControls.Cs
 		{
             if (DataItaliana == null)
                 DataItaliana = new DataItaliana();
-			if (this.OrarioMatematicoINT <= DataItaliana.DataOggiMatematicaInt() )
+			if (this.OrarioMatematicoINT <= DataItaliana.OraAdessoMatematicaInt() )
 			{
 				return true;
 			}
