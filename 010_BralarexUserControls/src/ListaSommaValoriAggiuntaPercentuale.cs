@@ -19,8 +19,8 @@ namespace Bralarex.UserControls
         /// </summary>
         private double dTotale = 0;
         /// <summary>
-        /// Running sum of the ticked rows, before the markup is applied. Only ItemCheck and Clear
-        /// change it.
+        /// Running sum of the ticked rows, before the markup is applied. ItemCheck changes it;
+        /// Clear and Disegna (which rebuilds the rows unticked) zero it.
         /// </summary>
         private double dTotaleParziale = 0;
         private System.Collections.Hashtable hasch;
@@ -89,6 +89,7 @@ namespace Bralarex.UserControls
         {
             bralaRexListView1.Items.Clear();
             dTotale = 0;
+            dTotaleParziale = 0;
             // Rows are rebuilt unticked, and the TOTALE row is added last, as in ListaSommaValori.
             foreach (string sChiave in hasch.Keys)
             {

@@ -201,10 +201,10 @@ namespace Bralarex.UserControls.Cs2
                             try
                             {
                                 System.IO.File.Delete(nomefile);
+                                grigliaBralarex001.Rows.Remove(dr[i]);
                             }
                             catch
                             {
-                                grigliaBralarex001.Rows.Remove(dr[i]);
                             }
                         }
                     }

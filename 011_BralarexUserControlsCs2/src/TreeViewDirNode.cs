@@ -124,10 +124,11 @@ namespace Bralarex.UserControls.Cs2
 
         private void DatiNodo()
         {
-            // Text is the part after the last backslash, e.g. "C:\dati\pezzo.stl" gives
-            // "pezzo.stl". With no backslash the whole path is used, and a trailing backslash
+            // Text is the part after the last directory separator, e.g. "C:\dati\pezzo.stl" gives
+            // "pezzo.stl". With no separator the whole path is used, and a trailing separator
             // leaves Text empty.
-            this.Text = this.path.Substring(this.path.LastIndexOf('\\') + 1, this.path.Length - this.path.LastIndexOf('\\') - 1);
+            char sep = System.IO.Path.DirectorySeparatorChar;
+            this.Text = this.path.Substring(this.path.LastIndexOf(sep) + 1, this.path.Length - this.path.LastIndexOf(sep) - 1);
             if (contenitore)
             {                
                 // The indexes point into the owning TreeView's ImageList, which needs at least 20
@@ -144,11 +145,11 @@ namespace Bralarex.UserControls.Cs2
                 // so "a.tar.gz" gives "gz".
                 this.estensione = Text.Substring(Text.LastIndexOf('.') + 1, Text.Length - Text.LastIndexOf('.') - 1);
                 this.estensione = this.estensione.ToLower();
-                // A file path must contain a backslash, or LastIndexOf returns -1 and Substring
-                // throws ArgumentOutOfRangeException. For "C:\dati\pezzo.stl" the folder is
+                // A file path must contain a directory separator, or LastIndexOf returns -1 and
+                // Substring throws ArgumentOutOfRangeException. For "C:\dati\pezzo.stl" the folder is
                 // "C:\dati" and its name is "dati".
-                this.cartella = this.path.Substring(0, this.path.LastIndexOf('\\'));
-                this.nomeCartella = this.cartella.Substring(this.cartella.LastIndexOf('\\') + 1, this.cartella.Length - this.cartella.LastIndexOf('\\') - 1);
+                this.cartella = this.path.Substring(0, this.path.LastIndexOf(sep));
+                this.nomeCartella = this.cartella.Substring(this.cartella.LastIndexOf(sep) + 1, this.cartella.Length - this.cartella.LastIndexOf(sep) - 1);
                 this.ToolTipText = this.nomeCartella;
                 // Codice is the name without its last extension, e.g. "pezzo.v2.stl" gives
                 // "pezzo.v2". A name with no dot is kept whole.

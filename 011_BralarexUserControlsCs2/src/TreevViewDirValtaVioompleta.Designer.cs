@@ -83,7 +83,8 @@ namespace Bralarex.UserControls.Cs2
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            // The .resx art is missing: 20 blank placeholder images in place of the ImageStream.
+            for (int i = 0; i < 20; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "CLSDFOLD.JPG");
             this.imageList1.Images.SetKeyName(1, "OPENFOLD.JPG");
@@ -523,7 +524,8 @@ namespace Bralarex.UserControls.Cs2
             // 
             // imageList2
             // 
-            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
+            // The .resx art is missing: 2 blank placeholder images in place of the ImageStream.
+            for (int i = 0; i < 2; i++) this.imageList2.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList2.Images.SetKeyName(0, "add.bmp");
             this.imageList2.Images.SetKeyName(1, "Cancella.bmp");

@@ -1,0 +1,21 @@
+using System.Drawing;
+
+namespace Bralarex.UserControls.Properties
+{
+    /// <summary>
+    /// Strongly typed access to the control images. The art is missing, so each image is a blank
+    /// (transparent) 16x16 placeholder of the same name.
+    /// </summary>
+    internal class Resources
+    {
+        internal static Bitmap email
+        {
+            get { return new Bitmap(16, 16); }
+        }
+
+        internal static Bitmap Web_Small_Globe
+        {
+            get { return new Bitmap(16, 16); }
+        }
+    }
+}
