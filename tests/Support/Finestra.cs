@@ -40,7 +40,7 @@ namespace Bralarex.Tests.Support
                 var b = box?.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == bottone);
                 if (b == null) return;
                 t.Stop();
-                testo = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Where(x => x.Length > 0).Prepend(box.Text));
+                testo = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string; // Mono paints the text
                 b.PerformClick();
             };
             t.Start();
