@@ -18,14 +18,14 @@ namespace ValtaVio.Tabelle
             }
         }
         private string[,] matrice_comandi_sql = null;
-        private Funzioni.VersioneBralarex VM = null;
+        private global::Bralarex.Funzioni.VersioneBralarex VM = null;
         private DatabaseBralarex DB = null;
         private TabellaAmbiente Ambiente = null;
 
         public AggiornaDatabaseBralarex(DatabaseBralarex d)
         {
             DB = d;
-            VM = new ValtaVio.Funzioni.VersioneBralarex();
+            VM = new global::Bralarex.Funzioni.VersioneBralarex();
             // CercaVersione must run before CreaMatrice, so the command list is built from the
             // stored version.
             CercaVersione();

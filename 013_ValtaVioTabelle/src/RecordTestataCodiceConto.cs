@@ -41,11 +41,11 @@ public class RecordTestataCodiceConto : RecordCodiceIntero
         if (oTabellaTestataPianoConti.Count > 0)
         {
             //Record testata
-            Descrizione = oTabellaTestataPianoConti.Item(cod).Descrizione;
+            Descrizione = oTabellaTestataPianoConti.Item(0).Descrizione;
             // Assigning through the property already recalculates the lengths, so the explicit
             // call below repeats the same work.
-            NumeroLivelli = oTabellaTestataPianoConti.Item(cod).NumeroLivelli;
-            Contatore = oTabellaTestataPianoConti.Item(cod).Contatore;
+            NumeroLivelli = oTabellaTestataPianoConti.Item(0).NumeroLivelli;
+            Contatore = oTabellaTestataPianoConti.Item(0).Contatore;
             CalcolaLunghezzaStringheLivelli();
         }
     }

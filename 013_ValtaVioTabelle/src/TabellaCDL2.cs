@@ -218,6 +218,7 @@ namespace ValtaVio.Tabelle
                 {
                     RecordCDL2 record = new RecordCDL2();
                     record.Codice = Convert.ToInt32(row["CODICE"]);
+                    record.PreCodice = Convert.ToInt32(row["PRECODICE"]);
                     record.Descrizione = row["DESCRIZIONE"].ToString() ; 
                     if (row["REPARTO1"] != DBNull.Value)
                     {

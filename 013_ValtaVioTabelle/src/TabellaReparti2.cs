@@ -221,7 +221,7 @@ namespace ValtaVio.Tabelle
             RecordReparto2 Meco = null;
             foreach (RecordReparto2 o in InnerList)
 			{
-				if ((Meco.Id1 == o.Id1) && (Meco.Id2 == o.Id2) && (Meco.Id3 == o.Id3))
+				if (o.Descrizione == nome)
 				{
 					Meco = o;
 					break;
