@@ -39,5 +39,16 @@ namespace Bralarex.Tests.Parte013
                 Assert.Equal("IP", p22["COSTSHARE1"]);
             }
         }
+
+        [Fact]
+        public void VersioneDatabasePrimaDellAggiornamento()
+        {
+            using (var d = new Database013())
+            {
+                Assert.Equal("1.8.0.0", new AggiornaDatabaseBralarex(d.Db).UltimaVersioneDB);
+                new TabellaAmbiente(d.Db).Insert(new RecordAmbiente { Codice = "DBVERSION", Valore = " 2.3.1.0 " });
+                Assert.Equal("2.3.1.0", new AggiornaDatabaseBralarex(d.Db).UltimaVersioneDB);
+            }
+        }
     }
 }
