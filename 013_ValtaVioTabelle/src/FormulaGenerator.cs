@@ -14,7 +14,7 @@ namespace ValtaVio.Tabelle
 
 		public static string EvaluationResult(string expression)
 		{
-			return Convert.ToString(new DataTable().Compute(expression, null));
+			return Convert.ToDouble(new DataTable().Compute(expression, null)).ToString();
 		}
 	}
 }

@@ -87,6 +87,11 @@ namespace Bralarex.Tests.Parte013
                 Assert.Equal(1, pagina.Rows.Count);
                 Assert.Equal("FRESA CN", pagina.Rows[0]["DESCRIZIONE"]);
 
+                cdl.CreaCollezioneCarichi(Giorno(3));
+                Assert.Equal(1, cdl.Count);
+                Assert.Equal(new object[] { 1, "TORNERIA", 600.0, 30.0, 3, 24.0 }, new object[] { cdl.Item(0).Codice, cdl.Item(0).RecordReparto2.Descrizione,
+                    cdl.Item(0).CaricoOrdiniTime1, cdl.Item(0).CaricoOrdiniTime2, cdl.Item(0).NumeroGiorniLavorativi, cdl.Item(0).CapacitaOreGiorno * cdl.GiorniLavorativi });
+
                 cdl.CreaCollezione(2);
                 Assert.Equal(1, cdl.Count);
                 Assert.Same(cdl.Item(0), cdl.Item(new RecordCDL2 { PreCodice = 9, Codice = 2 }));
