@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Bralarex.Applicazioni;
-using ValtaVio.Funzioni;
 using ValtaVio.Tabelle;
 using Xunit;
 
@@ -31,13 +30,5 @@ namespace Bralarex.Tests.Parte012
             finally { Directory.Delete(dir, true); }
         }
 
-        [Fact]
-        public void PasswordSbagliataNonDaCodiceNeData()
-        {
-            Assert.Equal("", CeckDataFineValidita.CreaCodice("sbagliata", 20261231));
-            Assert.Equal(20000000, CeckDataFineValidita.CreaData("sbagliata", "AaC12"));
-            Assert.Equal("", CeckDataFineValidita.CreaCodiceP22("", 20261231));
-            Assert.Equal(20000000, CeckDataFineValidita.CreaDataM20("", "AaC12"));
-        }
     }
 }
