@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
+using Bralarex.Tests.Support;
 using Bralarex.UserContols.Cs;
 using ValtaVio.Tabelle;
 using Xunit;
@@ -11,50 +11,102 @@ namespace Bralarex.Tests.Parte003
     /// <summary>The query panel on a shown form, driven through its fields and buttons as a user would.</summary>
     public class PannelloInterrogaTabellaDBTests : IDisposable
     {
-        readonly Form form = new Form();
-        readonly PannelloInterrogaTabellaDB p = new PannelloInterrogaTabellaDB { Name = "p003" + Guid.NewGuid().ToString("N") };
+        readonly Finestra<PannelloInterrogaTabellaDB> w = new Finestra<PannelloInterrogaTabellaDB>(p => p.Name = "p003" + Guid.NewGuid().ToString("N"));
+        readonly string db = Database.Nuovo();
         // The panel keeps its setups in <Personal>\Bralarex\Ambiente\<Name>.xml; Mono reads Personal (HOME) once.
-        string FileConfig => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Bralarex", "Ambiente", p.Name + ".xml");
+        string FileConfig => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Bralarex", "Ambiente", w.Ctl.Name + ".xml");
+        PannelloInterrogaTabellaDB P => w.Ctl;
+        PannelStringaConnessioneDB Connessione => w.Campo<PannelStringaConnessioneDB>("pannelStringaConnessioneDB1");
+        string this[string nome] { get => w.Trova<Control>(nome).Text; set => w.Trova<Control>(nome).Text = value; }
+        void Clic(string bottone) => w.Trova<Button>(bottone).PerformClick();
 
-        public PannelloInterrogaTabellaDBTests() { form.Controls.Add(p); form.Show(); }
-        public void Dispose() { form.Dispose(); File.Delete(FileConfig); }
+        public void Dispose() { w.Dispose(); File.Delete(FileConfig); File.Delete(db); }
 
-        static T Campo<T>(object o, string nome) => (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        void Testo(string nome, string valore) => Campo<Control>(p, nome).Text = valore;
-        string Testo(string nome) => Campo<Control>(p, nome).Text;
-        PannelStringaConnessioneDB Connessione => Campo<PannelStringaConnessioneDB>(p, "pannelStringaConnessioneDB1");
+        TabellaBralarex Ambiente(string file) => new TabellaBralarex("AMBIENTE", "", "CONTA", "SQLSERVER", 1, "SQLSERVERCE", "", file, 1, "", "");
+
+        [Fact] // J11
+        public void PannelloMostraLeRigheDellaTabellaELaStringaDiConnessione()
+        {
+            Database.Esegui(db, "INSERT INTO AMBIENTE (CHIAVE, VALORE, CONTA) VALUES (@p0, @p1, @p2)", "LINGUA", "it", 1);
+            Database.Esegui(db, "INSERT INTO AMBIENTE (CHIAVE, VALORE, CONTA) VALUES (@p0, @p1, @p2)", "VALUTA", "EUR", 2);
+            bool? caricati = null;
+            P.DatiCaricati += (s, e) => caricati = ((Bralarex.UserControls.Cs.CambiaBoleanoEventArgs)e).Valore;
+            P.Tab = Ambiente(db);
+            this["txtTableName"] = "AMBIENTE";
+            P.FieldTable = "CHIAVE, VALORE";
+            this["txtWhere"] = "CONTA > 1";
+            Clic("btnStringa");
+            Assert.Equal("DataSource = " + db + "; Password = ", Connessione.ConnectionString);
+            Clic("BtnTestConnessione");
+            Assert.Equal("OK", this["LblMesaggioTestConnessione"]);
+            Clic("btnCaricaDati");
+            Assert.Equal("", this["lblMessaggio"]);
+            var griglia = w.Trova<DataGridView>("grigliaBralarex0011");
+            Assert.Equal(1, griglia.Rows.Count);
+            Assert.Equal(new object[] { "VALUTA", "EUR" }, P.Dst.Tables[0].Rows[0].ItemArray);
+            Assert.True(caricati);
+
+            Connessione.DriveDatabase = "SQLSERVER";
+            Connessione.ServerName = "srv01";
+            Connessione.DatabaseName = "ditta";
+            Connessione.UserName = "sa";
+            Connessione.Pwd = "segreta";
+            Clic("btnStringa");
+            Assert.Equal("Data Source = srv01; Initial Catalog = ditta; Integrated Security = False; User Id = sa; Password = segreta; MultipleActiveResultSets = True",
+                Connessione.ConnectionString);
+            Assert.Equal("SQLSERVER", P.Tab.DriveDatabase);
+        }
+
+        [Fact]
+        public void ConnessioneFallitaEDatiMancantiSonoSegnalati()
+        {
+            Clic("btnCaricaDati");
+            Assert.Equal("DATI DI INGRESSO NON VALIDI", this["lblMessaggio"]);
+            P.Tab = Ambiente(db + ".manca");
+            Clic("BtnTestConnessione");
+            Assert.StartsWith("ERROR Descrizione", this["LblMesaggioTestConnessione"]);
+            P.Tab = Ambiente(db);
+            Connessione.DriveDatabase = "";
+            Clic("BtnTestConnessione");
+            Assert.Equal("DATI DI INGRESSO NON VALIDI", this["LblMesaggioTestConnessione"]);
+            Connessione.DriveDatabase = "SQLSERVERCE";
+            this["txtTableName"] = "NESSUNA";
+            P.FieldTable = "*";
+            Clic("btnStringa");
+            Clic("btnCaricaDati");
+            Assert.Equal("dataset nullo : SELECT * FROM NESSUNA", this["lblMessaggio"]);
+            P.ConsentiUpgradeConfig(false);
+            Assert.False(w.Trova<Control>("txtFieldList").Enabled || w.Trova<ComboBox>("comboTipoDatabase").Enabled);
+        }
 
         [Fact] // J12
         public void ConfigurazioniSalvateCaricateECancellate()
         {
-            p.Tab = new TabellaBralarex("AMBIENTE", "", "CONTA", "SQLSERVER", 1, "SQLSERVERCE", "", "/tmp/ditta.sdf", 1, "", "");
-            Testo("txtTableName", "AMBIENTE");
-            p.FieldTable = "CHIAVE, VALORE";
-            Testo("comboConfig", "Ambiente");
-            p.SalvaConfig(p.Name);
+            P.Tab = Ambiente("/tmp/ditta.sdf");
+            this["txtTableName"] = "AMBIENTE";
+            P.FieldTable = "CHIAVE, VALORE";
+            this["comboConfig"] = "Ambiente";
+            P.SalvaConfig(P.Name);
             Assert.Contains("nome=\"Ambiente\"", File.ReadAllText(FileConfig));
 
-            Testo("txtTableName", "ALTRA");
-            p.FieldTable = "*";
+            this["txtTableName"] = "ALTRA";
+            P.FieldTable = "*";
             Connessione.DatabaseName = "";
-            var combo = Campo<ComboBox>(p, "comboConfig");
+            var combo = w.Trova<ComboBox>("comboConfig");
             combo.SelectedValue = "Default";
             combo.SelectedValue = "Ambiente";
             Assert.Equal(new[] { "AMBIENTE", "CHIAVE, VALORE", "/tmp/ditta.sdf", "SQLSERVERCE" },
-                new[] { Testo("txtTableName"), p.FieldTable, Connessione.DatabaseName, Connessione.DriveDatabase });
+                new[] { this["txtTableName"], P.FieldTable, Connessione.DatabaseName, Connessione.DriveDatabase });
 
-            Campo<Button>(p, "btnDelConfig").PerformClick();
+            Clic("btnDelConfig");
             Assert.DoesNotContain("nome=\"Ambiente\"", File.ReadAllText(FileConfig));
             Assert.Equal(1, combo.Items.Count);
 
-            using (var f2 = new Form())
+            using (var w2 = new Finestra<PannelloInterrogaTabellaDB>(p => p.Name = P.Name))
             {
-                var p2 = new PannelloInterrogaTabellaDB { Name = p.Name };
-                f2.Controls.Add(p2);
-                f2.Show();
-                p2.CaricaConfigurazioni();
-                Assert.Equal("CHIAVE, VALORE", p2.FieldTable);
-                Assert.Equal("Default", Campo<ComboBox>(p2, "comboConfig").Text);
+                w2.Ctl.CaricaConfigurazioni();
+                Assert.Equal("CHIAVE, VALORE", w2.Ctl.FieldTable);
+                Assert.Equal("Default", w2.Trova<ComboBox>("comboConfig").Text);
             }
         }
     }

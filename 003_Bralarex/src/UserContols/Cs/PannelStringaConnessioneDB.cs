@@ -135,6 +135,13 @@ namespace Bralarex.UserContols.Cs
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 70F));
             this.tableLayoutPanel1.RowCount = 0;
+            this.comboTipoDatabase.Name = "comboTipoDatabase";
+            this.comboDriveDatabase.Name = "comboDriveDatabase";
+            this.txtServerName.Name = "txtServerName";
+            this.txtDatabaseName.Name = "txtDatabaseName";
+            this.txtUserName.Name = "txtUserName";
+            this.txtPwd.Name = "txtPwd";
+            this.txtStringa.Name = "txtStringa";
             this.txtPwd.UseSystemPasswordChar = true;
             this.txtStringa.ReadOnly = true;
             this.txtStringa.Multiline = true;
