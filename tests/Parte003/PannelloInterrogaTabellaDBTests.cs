@@ -11,7 +11,7 @@ namespace Bralarex.Tests.Parte003
     /// <summary>The query panel on a shown form, driven through its fields and buttons as a user would.</summary>
     public class PannelloInterrogaTabellaDBTests : IDisposable
     {
-        readonly Finestra<PannelloInterrogaTabellaDB> w = new Finestra<PannelloInterrogaTabellaDB>(p => p.Name = "p003" + Guid.NewGuid().ToString("N"));
+        readonly Finestra<PannelloInterrogaTabellaDB> w;
         readonly string db = Database.Nuovo();
         // The panel keeps its setups in <Personal>\Bralarex\Ambiente\<Name>.xml; Mono reads Personal (HOME) once.
         string FileConfig => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Bralarex", "Ambiente", w.Ctl.Name + ".xml");
@@ -20,9 +20,11 @@ namespace Bralarex.Tests.Parte003
         string this[string nome] { get => w.Trova<Control>(nome).Text; set => w.Trova<Control>(nome).Text = value; }
         void Clic(string bottone) => w.Trova<Button>(bottone).PerformClick();
 
+        // The table is given before the panel is shown, as a program does.
+        public PannelloInterrogaTabellaDBTests() { w = new Finestra<PannelloInterrogaTabellaDB>(p => { p.Name = "p003" + Guid.NewGuid().ToString("N"); p.Tab = Ambiente(db); }); }
         public void Dispose() { w.Dispose(); File.Delete(FileConfig); File.Delete(db); }
 
-        TabellaBralarex Ambiente(string file) => new TabellaBralarex("AMBIENTE", "", "CONTA", "SQLSERVER", 1, "SQLSERVERCE", "", file, 1, "", "");
+        static TabellaBralarex Ambiente(string file) => new TabellaBralarex("AMBIENTE", "", "CONTA", "SQLSERVER", 1, "SQLSERVERCE", "", file, 1, "", "");
 
         [Fact] // J11
         public void PannelloMostraLeRigheDellaTabellaELaStringaDiConnessione()
@@ -31,7 +33,7 @@ namespace Bralarex.Tests.Parte003
             Database.Esegui(db, "INSERT INTO AMBIENTE (CHIAVE, VALORE, CONTA) VALUES (@p0, @p1, @p2)", "VALUTA", "EUR", 2);
             bool? caricati = null;
             P.DatiCaricati += (s, e) => caricati = ((Bralarex.UserControls.Cs.CambiaBoleanoEventArgs)e).Valore;
-            P.Tab = Ambiente(db);
+            Assert.Equal(new[] { "SQLSERVER", "SQLSERVERCE", db }, new[] { Connessione.TipoDatabase, Connessione.DriveDatabase, Connessione.DatabaseName });
             this["txtTableName"] = "AMBIENTE";
             P.FieldTable = "CHIAVE, VALORE";
             this["txtWhere"] = "CONTA > 1";
@@ -60,7 +62,7 @@ namespace Bralarex.Tests.Parte003
         [Fact]
         public void ConnessioneFallitaEDatiMancantiSonoSegnalati()
         {
-            Clic("btnCaricaDati");
+            Clic("btnCaricaDati"); // no connection string read yet
             Assert.Equal("DATI DI INGRESSO NON VALIDI", this["lblMessaggio"]);
             P.Tab = Ambiente(db + ".manca");
             Clic("BtnTestConnessione");

@@ -57,6 +57,10 @@ namespace Bralarex.UserContols.Cs
         public PannelStringaConnessioneDB()
         {
             InitializeComponent();
+            // Combos with their own BindingContext list their codes at once, so a Tab assigned before the
+            // panel is shown already selects its type and driver.
+            comboTipoDatabase.BindingContext = new BindingContext();
+            comboDriveDatabase.BindingContext = new BindingContext();
             // Il combo dei driver elenca anche quelli che GetADONETWrapper accetta oltre ai suoi.
             var driver = (DataTable)comboDriveDatabase.DataSource;
             foreach (var codice in new[] { "SQLSERVERCE", "SQLITE", "DBF", "XLS" })
@@ -113,6 +117,7 @@ namespace Bralarex.UserContols.Cs
             label.Dock = DockStyle.Fill;
             label.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             ctrl.Dock = DockStyle.Fill;
+            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             tableLayoutPanel1.Controls.Add(label, 0, tableLayoutPanel1.RowCount);
             tableLayoutPanel1.Controls.Add(ctrl, 1, tableLayoutPanel1.RowCount);
             tableLayoutPanel1.RowCount++;
@@ -130,7 +135,8 @@ namespace Bralarex.UserContols.Cs
             this.txtStringa = new TextBox();
             this.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
-            this.tableLayoutPanel1.Dock = DockStyle.Fill;
+            this.tableLayoutPanel1.Dock = DockStyle.Top;
+            this.tableLayoutPanel1.AutoSize = true;
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 70F));
@@ -156,6 +162,8 @@ namespace Bralarex.UserContols.Cs
             this.tableLayoutPanel1.ResumeLayout(false);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "PannelStringaConnessioneDB";
+            this.AutoSize = true;
+            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.ResumeLayout(false);
         }
     }
