@@ -72,7 +72,7 @@ namespace Bralarex.Tests.Parte011
                 Assert.Equal(("A1", true, false), (a.Nodes[0].Text, a.Contentitore, foglio.Contentitore));
 
                 var punto = albero.PointToScreen(new System.Drawing.Point(a.Bounds.X + 2, a.Bounds.Y + 2));
-                Finestra<TreeView>.Evento(albero, "OnDragDrop", new DragEventArgs(new DataObject(foglio), 0, punto.X, punto.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Schermo.Evento(albero, "OnDragDrop", new DragEventArgs(new DataObject(foglio), 0, punto.X, punto.Y, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Equal(new[] { "B", "foglio.pdf", "A" }, spostato);
                 var copia = a.Nodes.Cast<TreeNodeDBFile>().Single(n => n.Text == "foglio.pdf");
                 Assert.False(copia.Contentitore);
@@ -80,7 +80,7 @@ namespace Bralarex.Tests.Parte011
                 Assert.Single(c.Tab.Select("PADRE = 'A' AND FIGLIO = 'foglio.pdf'"));
                 Assert.Empty(c.Tab.Select("PADRE = 'B'"));
 
-                Finestra<TreeView>.Evento(albero, "OnDragDrop", new DragEventArgs(new DataObject(a), 0, punto.X, punto.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Schermo.Evento(albero, "OnDragDrop", new DragEventArgs(new DataObject(a), 0, punto.X, punto.Y, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Same(a, radice.Nodes[0]);                            // containers move only when DragEDropSoloContenuto is off
             }
         }

@@ -25,10 +25,6 @@ namespace Bralarex.Tests.Support
         /// <summary>Private field of the control (a menu item, or a component that is not a child control).</summary>
         public C Campo<C>(string nome) => (C)typeof(T).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Ctl);
 
-        /// <summary>Raises a protected On* event method, as the window system would.</summary>
-        public static void Evento(Control c, string metodo, EventArgs e) =>
-            c.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-
         /// <summary>Runs azione; the modal message box it opens is answered by clicking bottone from a timer. Returns the box's text.</summary>
         public static string RispondiA(Action azione, string bottone)
         {
