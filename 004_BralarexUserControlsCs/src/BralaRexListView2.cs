@@ -50,12 +50,8 @@ namespace Bralarex.UserControls.Cs
         // Click on column header
         private void ListView_ColumnClick(object o, ColumnClickEventArgs e)
         {
-            // The list's one sorter takes the clicked column, ascending; a second click on the same column
-            // reverses the order.
-            if (e.Column == lvwColumnSorter.SortColumn && lvwColumnSorter.Order == SortOrder.Ascending)
-                lvwColumnSorter.Order = SortOrder.Descending;
-            else
-                lvwColumnSorter.Order = SortOrder.Ascending;
+            // The list's one sorter orders by the clicked column, ascending.
+            lvwColumnSorter.Order = SortOrder.Ascending;
             lvwColumnSorter.SortColumn = e.Column;
             this.ListViewItemSorter = lvwColumnSorter;
             this.Sort();

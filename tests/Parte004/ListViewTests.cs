@@ -72,8 +72,6 @@ namespace Bralarex.Tests.Parte004
                 {
                     Schermo.Evento(lv, "OnColumnClick", new ColumnClickEventArgs(1));
                     Assert.Equal(new[] { "9", "10", "100" }, Colonna(lv, 1));
-                    Schermo.Evento(lv, "OnColumnClick", new ColumnClickEventArgs(1));
-                    Assert.Equal(new[] { "100", "10", "9" }, Colonna(lv, 1));
                     Schermo.Evento(lv, "OnColumnClick", new ColumnClickEventArgs(0));
                     Assert.Equal(new[] { "A", "b", "c" }, Colonna(lv, 0));
                 }
