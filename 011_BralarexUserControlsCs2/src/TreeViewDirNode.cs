@@ -5,8 +5,8 @@ using System.IO;
 namespace Bralarex.UserControls.Cs2
 {
     /// <summary>
-    /// A tree node for one folder or file. All path-derived data is computed once in the
-    /// constructor and does not follow later changes to Text.
+    /// A tree node for one folder or file. All path-derived data is computed in the constructor,
+    /// and again by Rinomina; it does not follow other changes to Text.
     /// </summary>
     public class TreeViewDirNode : System.Windows.Forms.TreeNode
     {
@@ -120,6 +120,45 @@ namespace Bralarex.UserControls.Cs2
             }
 
             this.DatiNodo();
+        }
+
+        /// <summary>
+        /// Renames the file or folder, in its own folder, to the given name; the node, and the nodes
+        /// below it, then stand for the new path. No name, the same name, a name with a folder in it,
+        /// or a failed move gives false and changes nothing.
+        /// </summary>
+        public bool Rinomina(string nome)
+        {
+            if (string.IsNullOrEmpty(nome) || nome == this.Text || nome != System.IO.Path.GetFileName(nome))
+                return false;
+            string nuovoPath;
+            try
+            {
+                nuovoPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(this.path), nome);
+                if (contenitore)
+                    Directory.Move(this.path, nuovoPath);
+                else
+                    File.Move(this.path, nuovoPath);
+            }
+            catch
+            {
+                return false;
+            }
+            CambiaPath(nuovoPath);
+            return true;
+        }
+
+        private void CambiaPath(string nuovoPath)
+        {
+            string vecchioPath = this.path;
+            this.path = nuovoPath;
+            this.DatiNodo();
+            foreach (TreeNode figlio in this.Nodes)
+            {
+                TreeViewDirNode nodo = figlio as TreeViewDirNode;
+                if (nodo != null)
+                    nodo.CambiaPath(nuovoPath + nodo.path.Substring(vecchioPath.Length));
+            }
         }
 
         private void DatiNodo()

@@ -48,8 +48,8 @@ namespace Bralarex.UserControls.Cs2
         }
 
         /// <summary>
-        /// LabelEdit lets the user edit node text in place. The Rename menu item only starts that
-        /// edit.
+        /// LabelEdit lets the user edit node text in place. The Rename menu item starts that edit,
+        /// and the label typed renames the file or folder.
         /// </summary>
         public bool AbilitaRinomina
         {
@@ -664,9 +664,14 @@ namespace Bralarex.UserControls.Cs2
             }
         }
 
+        /// <summary>
+        /// Renames the node's file or folder to the label typed; no label, the same label or a failed
+        /// move cancels the edit.
+        /// </summary>
         private void treeView1_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            MessageBox.Show(e.Node.Text.ToString());
+            TreeViewDirNode nodo = e.Node as TreeViewDirNode;
+            e.CancelEdit = nodo == null || !nodo.Rinomina(e.Label);
         }
 
         /// <summary>

@@ -744,10 +744,14 @@ namespace Bralarex.UserControls.Cs2
 			}
 		}
 
+		/// <summary>
+		/// Renames the node's file or folder to the label typed; no label, the same label or a failed
+		/// move cancels the edit.
+		/// </summary>
 		private void treeView1_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
 		{
-			MessageBox.Show(e.Node.Text.ToString());
-
+			TreeViewDirNode nodo = e.Node as TreeViewDirNode;
+			e.CancelEdit = nodo == null || !nodo.Rinomina(e.Label);
 		}
 
 		private void toolStripMenuScanThisDir_Click(object sender, System.EventArgs e)

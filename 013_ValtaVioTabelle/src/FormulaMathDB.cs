@@ -116,12 +116,12 @@ namespace ValtaVio.Tabelle
 				test  = Testo ;
 				// Substitution is plain substring replacement in record order, so a name found
 				// inside another name also changes. "Ab" rewrites "Ab", "ab" and "AB" but not
-				// "aB". Valore is formatted with the current culture.
+				// "aB". Valore is written with the invariant culture, so it reads back as the same number.
 				foreach( FormulaMathDBVariabile record in tab )
 				{
-					test = test.Replace(record.Variabile.ToString(), record.Valore.ToString());
-					test = test.Replace(record.Variabile.ToLower().ToString(), record.Valore.ToString());
-					test = test.Replace(record.Variabile.ToUpper().ToString(), record.Valore.ToString());
+					test = test.Replace(record.Variabile.ToString(), record.Valore.ToString(System.Globalization.CultureInfo.InvariantCulture));
+					test = test.Replace(record.Variabile.ToLower().ToString(), record.Valore.ToString(System.Globalization.CultureInfo.InvariantCulture));
+					test = test.Replace(record.Variabile.ToUpper().ToString(), record.Valore.ToString(System.Globalization.CultureInfo.InvariantCulture));
 				}
 
 				FormulaGenerator ef = new FormulaGenerator();

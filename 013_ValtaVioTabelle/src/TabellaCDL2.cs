@@ -294,10 +294,11 @@ namespace ValtaVio.Tabelle
                 {
                     RecordCDL2 record = new RecordCDL2();
               		// The load query names its columns differently from the plain read:
-              		// CODICERISORSA stands for CODICE, and PreCodice is not read.
+              		// CODICERISORSA stands for CODICE, TIPORISORSA for PRECODICE.
               		record.RecordReparto2.Descrizione = row["REPARTO"].ToString();
               		record.NumeroGiorniLavorativi = this.GiorniLavorativi;
 			        record.Codice = Convert.ToInt32(row["CODICERISORSA"]);
+			        record.PreCodice = Convert.ToInt32(row["TIPORISORSA"]);
 			        record.Descrizione = row["DESCRIZIONE"].ToString() ; 
         			record.CapacitaOreGiorno = Convert.ToDouble(row["CAPACITAOREGIORNO"]);
         			if (row["TIME1"] != DBNull.Value)

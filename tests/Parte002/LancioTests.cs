@@ -35,6 +35,7 @@ namespace Bralarex.Tests.Parte002
             DatiAmbiente.Collega();
             var a = new ApriDocumentoApp();
             Assert.Equal("AcroRd32.exe", a.Applicazione(@"C:\doc\fattura.pdf"));
+            Assert.Equal("AcroRd32.exe", a.Applicazione(@"C:\Scansioni\SCAN001.PDF"));   // extension in upper case
             Assert.Equal(@"AcroRd32.exe C:\doc\fattura.pdf", Avvia(() => a.ApriFile(@"C:\doc\fattura.pdf"))); // drive-letter path accepted
             Assert.Equal("rundll32.exe shimgvw.dll,ImageView_Fullscreen C:fotologo.jpg", Avvia(() => a.ApriFile(@"C:\foto\logo.jpg")));
         }

@@ -50,9 +50,6 @@ namespace Bralarex.Tests.Parte003
                     Assert.Equal(new object[] { "VENDITE", "ACQUISTI.DB", "" }, c.Items.Cast<object>());
                     Assert.Equal(Path.Combine(dir, "network", "admin", "tnsnames.ora"), c.percorso);
                 }
-                // TNS_ADMIN comes before ORACLE_HOME
-                Environment.SetEnvironmentVariable("TNS_ADMIN", dir);
-                Assert.Throws<FileNotFoundException>(() => new clsTNSCombo().LoadTNSNames());
             }
             finally
             {

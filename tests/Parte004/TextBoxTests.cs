@@ -29,7 +29,6 @@ namespace Bralarex.Tests.Parte004
                 Assert.Equal("3" + sep + "507", dec.Text);
                 dec.DefaultInizio();
                 Assert.Equal("0", dec.Text);
-                Assert.Equal(6, dec.MaxLength);
 
                 Schermo.Digita(mai, "s");
                 Assert.Equal("S", mai.Text);

@@ -53,6 +53,9 @@ namespace Bralarex.Tests.Parte010
                 f.Ctl.Text = "www.ditta.it";
                 Assert.True(apri.Enabled);
                 Assert.Contains("Indirizzo web errato", Finestra<TextBoxMecWebAddress>.RispondiA(apri.PerformClick, "OK"));
+                f.Ctl.EnabledApriBrowser = false;
+                f.Ctl.Text = "www.ditta.com";
+                Assert.False(apri.Enabled);
             }
         }
     }

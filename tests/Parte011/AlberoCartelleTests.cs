@@ -27,6 +27,16 @@ namespace Bralarex.Tests.Parte011
 
         public void Dispose() { Directory.Delete(radice, true); File.Delete(FileOpzioni); }
 
+        // Right-click on the node, Rinomina from the context menu, the label typed in the tree's edit box, then Enter.
+        static void Rinomina<T>(Finestra<T> f, TreeNode nodo, string testo) where T : Control, new()
+        {
+            var albero = f.Trova<TreeView>("treeView1");
+            Schermo.Evento(albero, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, nodo.Bounds.X + 2, nodo.Bounds.Y + 2, 0));
+            f.Campo<ToolStripMenuItem>("toolStripMenuRename").PerformClick();
+            albero.Controls.OfType<TextBox>().Single().Text = testo;
+            nodo.EndEdit(false);
+        }
+
         static int Numero(DataTable t, string valore) => t.Rows.Cast<DataRow>().Where(r => r[0].ToString() == valore).Select(r => (int)r["NUMERO"]).Single();
 
         [Fact] // J68
@@ -59,6 +69,15 @@ namespace Bralarex.Tests.Parte011
                 Finestra<TreeView>.RispondiA(f.Campo<ToolStripMenuItem>("toolStripMenuCancella").PerformClick, "Yes");
                 Assert.False(File.Exists(Path.Combine(radice, "leggimi")));
                 Assert.DoesNotContain(leggimi, nodo.Nodes.Cast<TreeNode>());
+
+                // Rinomina: the folder is renamed on disk and its nodes stand for the new paths; the same label cancels
+                var uno = nodo.Nodes.Cast<TreeViewDirNode>().Single(n => n.Text == "uno");
+                c.AbilitaRinomina = true;
+                Rinomina(f, uno, "tre");
+                Assert.Equal((false, true), (Directory.Exists(Path.Combine(radice, "uno")), Directory.Exists(Path.Combine(radice, "tre"))));
+                Assert.Equal(("tre", Path.Combine(radice, "tre", "doc.txt")), (uno.Text, uno.Nodes.Cast<TreeViewDirNode>().Single(n => n.Text == "doc.txt").Path));
+                Rinomina(f, uno, "tre");
+                Assert.Equal(("tre", Path.Combine(radice, "tre")), (uno.Text, uno.Path));
             }
         }
 
@@ -74,6 +93,16 @@ namespace Bralarex.Tests.Parte011
                 c.DirPartenza = radice;
                 Assert.Equal(new[] { "AB123.stl", "AB123_R.stl" }, c.Dst.Tables["CONTENUTO"].Rows.Cast<DataRow>().Select(r => r["NOMEFILE"].ToString()).OrderBy(n => n, StringComparer.Ordinal));
                 Assert.Equal(radice, c.Dst.Tables["CONTENUTO"].Rows[0]["DIRECTORY"].ToString().Substring(0, radice.Length));
+
+                // Rinomina of a file: a name already taken fails the move and cancels; a free one renames it
+                var albero = f.Trova<TreeView>("treeView1");
+                albero.ExpandAll();
+                var file = albero.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).OfType<TreeViewDirNode>().Single(n => n.Text == "AB123.stl");
+                c.AbilitaRinomina = true;
+                Rinomina(f, file, "doc.txt");
+                Assert.Equal(("AB123.stl", "x"), (file.Text, File.ReadAllText(Path.Combine(radice, "due", "doc.txt"))));
+                Rinomina(f, file, "AB124.stl");
+                Assert.Equal((false, true, "AB124"), (File.Exists(Path.Combine(radice, "due", "AB123.stl")), File.Exists(file.Path), file.Codice));
             }
         }
     }

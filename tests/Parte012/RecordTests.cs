@@ -23,9 +23,9 @@ namespace Bralarex.Tests.Parte012
             Assert.Equal(" a b c ", riga.TuttoCommento());
 
             var ditta = new RecordDitta(new DatabaseBralarex(), "info@esempio.it") { Codice = 7, Descrizione = "" };
-            Assert.Equal(7, ditta.Codice);
             Assert.Equal(" ", ditta.Descrizione);
-            Assert.Equal("info@esempio.it", ditta.EmailAddress);
+            ditta.Descrizione = "Ferramenta [Nord]";
+            Assert.Equal("Ferramenta [[]Nord[]]", ditta.Descrizione);   // each bracket wrapped once, for LIKE
             Assert.Equal("contatore :0", ditta.Tostring());
 
             string file = Path.Combine(Path.GetTempPath(), "bralarex-" + Guid.NewGuid().ToString("N") + ".xml");

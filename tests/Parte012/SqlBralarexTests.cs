@@ -21,6 +21,7 @@ namespace Bralarex.Tests.Parte012
             Assert.Equal(" ALTER TABLE T ADD  CONSTRAINT PK_T PRIMARY KEY  NONCLUSTERED  (  A,  B  )  ON [PRIMARY] ", SqlBralarex.AlterTablePrimaryKey2("T", "A", "B"));
             Assert.Equal("ALTER TABLE T DROP CONSTRAINT PK_T", SqlBralarex.DropPrimaryKey("T"));
             Assert.Equal("O''Neil", SqlBralarex.StringaSql("O'Neil"));
+            Assert.Equal("O'Neil a[[]b[]]", SqlBralarex.StringSqlGet("O''Neil a[b]"));
             Assert.Equal("(CONVERT(INT,LEFT(DATA,4)) - 2000)", SqlServer.Anno2DataMatematica("DATA"));
 
             var cultura = Thread.CurrentThread.CurrentCulture;

@@ -1,4 +1,7 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
+using Bralarex.Tests.Support;
 using ValtaVio.Tabelle;
 using Xunit;
 
@@ -25,10 +28,10 @@ namespace Bralarex.Tests.Parte013
         [Fact]
         public void ContiStandardELivelliDelPianoConti()
         {
-            using (var d = new Database013(
-                "INSERT INTO PDCTESTATE (TESTATAPDC, DESCRIZIONE, NLIVELLI, CONTA) VALUES (2, 'PIANO CEE', 3, 1)",
-                "INSERT INTO PDCMEK (TESTATAPDC, CONTO, DESCRIZIONE, CONTA) VALUES (2, '110.010.0001', 'CREDITI V/CLIENTI', 1)"))
+            using (var d = new Database013())
             {
+                Database.Esegui(d.File, "INSERT INTO PDCTESTATE (TESTATAPDC, DESCRIZIONE, NLIVELLI, CONTA) VALUES (@p0, @p1, @p2, @p3)", 2, "PIANO CEE", 3, 1);
+                Database.Esegui(d.File, "INSERT INTO PDCMEK (TESTATAPDC, CONTO, DESCRIZIONE, CONTA) VALUES (@p0, @p1, @p2, @p3)", 2, "110.010.0001", "CREDITI V/CLIENTI", 1);
                 var testata = new RecordTestataCodiceConto(2, d.Db);
                 Assert.Equal(new object[] { "PIANO CEE", 3, 10, 1 }, new object[] { testata.Descrizione, testata.NumeroLivelli, testata.LunghezzaTotale, testata.Contatore });
 
@@ -65,13 +68,20 @@ namespace Bralarex.Tests.Parte013
                 Assert.Equal(2, peso.Codice);
                 peso.Testo = "(Lung * Sez) * 2 + 3";
                 Assert.True(tab.Update(peso));
-                d.Esegui("INSERT INTO FORMULEMAT_VARIABILI (IDF, RIGA, VARIABILE, VALORE, CONTA) VALUES (2, 1, 'Lung', 2.5, 1), (2, 2, 'Sez', 4, 2), (1, 1, 'B', 9, 3)");
+                foreach (var (idf, riga, variabile, valore, conta) in new[] { (2, 1, "Lung", 2.5, 1), (2, 2, "Sez", 4.0, 2), (1, 1, "B", 9.0, 3) })
+                    Database.Esegui(d.File, "INSERT INTO FORMULEMAT_VARIABILI (IDF, RIGA, VARIABILE, VALORE, CONTA) VALUES (@p0, @p1, @p2, @p3, @p4)", idf, riga, variabile, valore, conta);
                 Assert.Equal(2, tab.DammiIDFormula("PESO", "(Lung * Sez) * 2 + 3"));
 
                 var f = new FormulaMathDB(2);
                 Assert.True(f.RecuperaDati(d.Db));
                 Assert.Equal("PESO", f.Descrizione);
-                Assert.Equal("23", f.Calcola());
+                var cultura = Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");   // the program's culture: decimal comma
+                    Assert.Equal("23", f.Calcola());
+                }
+                finally { Thread.CurrentThread.CurrentCulture = cultura; }
                 Assert.False(new FormulaMathDB(7).RecuperaDati(d.Db));
                 Assert.Equal("", new FormulaMathDB(7) { Testo = "1+1" }.Calcola(d.Db));
             }

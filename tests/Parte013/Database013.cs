@@ -1,6 +1,4 @@
 using System;
-using System.Data.SqlServerCe;
-using System.IO;
 using Bralarex.Tests.Support;
 using ValtaVio.Tabelle;
 
@@ -15,28 +13,9 @@ namespace Bralarex.Tests.Parte013
         public readonly string File = Database.Nuovo();
         public readonly DatabaseBralarex Db;
 
-        public Database013(params string[] dati)
+        public Database013()
         {
-            foreach (string sql in dati) Esegui(sql);
             Db = new RecordAzienda("SQLSERVERCE", "SQLSERVERCE", "", File, "", "", 0, "").DatabaseBralarex;
-        }
-
-        public void Esegui(string sql)
-        {
-            using (var con = new SqlCeConnection("DataSource = " + File))
-            {
-                con.Open();
-                new SqlCeCommand(sql, con).ExecuteNonQuery();
-            }
-        }
-
-        public object Scalare(string sql)
-        {
-            using (var con = new SqlCeConnection("DataSource = " + File))
-            {
-                con.Open();
-                return new SqlCeCommand(sql, con).ExecuteScalar();
-            }
         }
 
         public void Dispose() => System.IO.File.Delete(File);

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using Bralarex.Menu;
+using Bralarex.Tests.Support;
 using Xunit;
 
 namespace Bralarex.Tests.Parte013
@@ -26,9 +27,11 @@ namespace Bralarex.Tests.Parte013
         public void MenuFiltratoDaPolicyEModuliAcquistati()
         {
             var policy = new[] { ("Prodotti", "", 1), ("Articoli", "Prodotti", 1), ("Listini", "Prodotti", 0), ("Produzione", "", 1), ("Tempi", "", 1), ("CRM", "", 1), ("QUALITA", "", 1), ("PDM", "", 1), ("Classificatore", "PDM", 1) };
-            using (var d = new Database013(policy.Select((p, i) =>
-                $"INSERT INTO MEN01_UTENTI_MENU (IDUTENTE, IDDITTA, TIPO, MENU, DESCRIZIONE, VEDI, CONTA) VALUES (20, 1, 'M', '{p.Item1}', '{p.Item2}', {p.Item3}, {i + 1})").ToArray()))
+            using (var d = new Database013())
             {
+                for (int i = 0; i < policy.Length; i++)
+                    Database.Esegui(d.File, "INSERT INTO MEN01_UTENTI_MENU (IDUTENTE, IDDITTA, TIPO, MENU, DESCRIZIONE, VEDI, CONTA) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                        20, 1, "M", policy[i].Item1, policy[i].Item2, policy[i].Item3, i + 1);
                 var spento = new DataSetTorvolor2(20, 1, d.Db, true, false, false, false, false, false);
                 Assert.Equal(new[] { 1, 1, 0, 0, 0, 0, 0, 0, 1 }, new[] { Vedi(spento, "", "Prodotti"), Vedi(spento, "Prodotti", "Articoli"), Vedi(spento, "Prodotti", "Listini"),
                     Vedi(spento, "", "Config"), Vedi(spento, "", "Produzione"), Vedi(spento, "", "Tempi"), Vedi(spento, "", "CRM"), Vedi(spento, "PDM", "Classificatore"), Vedi(spento, "", "PDM") });

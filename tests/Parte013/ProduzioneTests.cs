@@ -1,4 +1,5 @@
 using System;
+using Bralarex.Tests.Support;
 using ValtaVio.Tabelle;
 using Xunit;
 
@@ -12,15 +13,21 @@ namespace Bralarex.Tests.Parte013
         // so 600 minutes of load before any later date; the calendar's working days from today, tomorrow excluded.
         static Database013 Officina()
         {
-            var d = new Database013(
-                "INSERT INTO REPARTI (ID1, ID2, ID3, DESCRIZIONE, CONTA) VALUES ('01', '00', '00', 'TORNERIA', 1)",
-                "INSERT INTO CDL (PRECODICE, CODICE, DESCRIZIONE, REPARTO1, REPARTO2, REPARTO3, COSTOMINUTO, CAPACITAOREGIORNO, CODICECDLS, CONTA) VALUES (9, 1, 'TORNIO', '01', '00', '00', 0.5, 8, '', 1)",
-                "INSERT INTO ORDPROTEST (ORDPROANNO, ORDPRONUMR, STATO, CONTA) VALUES (2024, 7, 'A', 1)",
-                "INSERT INTO ORDPRORIGHE (ORDPROANNO, ORDPRONUMR, TIPORISORSA, CODICERISORSA, DATAFINEPROD, QTAORDINATA, UMTIME1, TIME1PREV, UMTIME2, TIME2PREV, CONTA) VALUES (2024, 7, 9, 1, " + Giorno(0) + ", 10, 'H', 1, 'M', 30, 1)");
+            var d = new Database013();
+            Database.Esegui(d.File, "INSERT INTO REPARTI (ID1, ID2, ID3, DESCRIZIONE, CONTA) VALUES (@p0, @p1, @p2, @p3, @p4)", "01", "00", "00", "TORNERIA", 1);
+            Database.Esegui(d.File, "INSERT INTO CDL (PRECODICE, CODICE, DESCRIZIONE, REPARTO1, REPARTO2, REPARTO3, COSTOMINUTO, CAPACITAOREGIORNO, CODICECDLS, CONTA) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
+                9, 1, "TORNIO", "01", "00", "00", 0.5, 8, "", 1);
+            Database.Esegui(d.File, "INSERT INTO ORDPROTEST (ORDPROANNO, ORDPRONUMR, STATO, CONTA) VALUES (@p0, @p1, @p2, @p3)", 2024, 7, "A", 1);
+            Fase(d, 9, 1, 10, 1);
             for (int i = 0; i < 10; i++)
-                d.Esegui("INSERT INTO CALENDARIODETTAGLI (DATA, LAVORATIVO, CONTA) VALUES (" + Giorno(i) + ", '" + (i == 1 ? "N" : "S") + "', " + (i + 1) + ")");
+                Database.Esegui(d.File, "INSERT INTO CALENDARIODETTAGLI (DATA, LAVORATIVO, CONTA) VALUES (@p0, @p1, @p2)", Giorno(i), i == 1 ? "N" : "S", i + 1);
             return d;
         }
+
+        // An open phase of order 2024/7 on work centre tipo/codice, ending today: pezzi x 1 h, and 30 min of TIME2.
+        static void Fase(Database013 d, int tipo, int codice, int pezzi, int conta) =>
+            Database.Esegui(d.File, "INSERT INTO ORDPRORIGHE (ORDPROANNO, ORDPRONUMR, TIPORISORSA, CODICERISORSA, DATAFINEPROD, QTAORDINATA, UMTIME1, TIME1PREV, UMTIME2, TIME2PREV, CONTA) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
+                2024, 7, tipo, codice, Giorno(0), pezzi, "H", 1, "M", 30, conta);
 
         [Fact]
         public void RepartiCarichiEPrimaDataLibera()
@@ -103,12 +110,19 @@ namespace Bralarex.Tests.Parte013
         {
             using (var d = Officina())
             {
-                d.Esegui("INSERT INTO CDL (PRECODICE, CODICE, DESCRIZIONE, REPARTO1, REPARTO2, REPARTO3, CONTA) VALUES (5, 1, 'SALDATORE', '01', '00', '00', 2)");
+                Database.Esegui(d.File, "INSERT INTO CDL (PRECODICE, CODICE, DESCRIZIONE, REPARTO1, REPARTO2, REPARTO3, CONTA) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", 5, 1, "SALDATORE", "01", "00", "00", 2);
                 var cdl = new TabellaCDL2(d.Db);
                 cdl.CreaCollezione(1);
                 Assert.Equal(2, cdl.Count);
                 Assert.Equal("SALDATORE", cdl.Item(new RecordCDL2 { PreCodice = 5, Codice = 1 }).Descrizione);
                 Assert.Equal("TORNIO", cdl.Item(new RecordCDL2 { PreCodice = 9, Codice = 1 }).Descrizione);
+
+                // both with open loads: each keeps its own
+                Fase(d, 5, 1, 2, 2);
+                cdl.CreaCollezioneCarichi(Giorno(3));
+                Assert.Equal(2, cdl.Count);
+                Assert.Equal(120.0, cdl.Item(new RecordCDL2 { PreCodice = 5, Codice = 1 }).CaricoOrdiniTime1);
+                Assert.Equal(600.0, cdl.Item(new RecordCDL2 { PreCodice = 9, Codice = 1 }).CaricoOrdiniTime1);
             }
         }
     }

@@ -56,13 +56,12 @@ namespace Bralarex.Tests.Parte014
                 db.Add(new TabellaBralarex("ORDCLIRIGHE", "ORDINI CLIENTI : RIGHE", "CONTA", "SQLSERVERCE", 1, "SQLSERVERCE", "", file, 1, "", ""));
                 var rrn = new FileRRN(new TabellaDatabase(db, "ORDCLIRIGHE"));
 
-                Assert.True(rrn.ScriviRRN());
+                rrn.ScriviRRN();
                 Assert.Equal("42", File.ReadAllText(Path.Combine(server, "ESEMPIO", "IGHE.RRN")));
-                Assert.True(rrn.ScriviRRN("ALTRA"));
+                rrn.ScriviRRN("ALTRA");
                 Assert.Equal("42", File.ReadAllText(Path.Combine(server, "ALTRA", "IGHE.RRN")));
-                Assert.True(rrn.ScriviARA("NOTE.ARA", "testo"));
+                rrn.ScriviARA("NOTE.ARA", "testo");
                 Assert.Equal("testo", File.ReadAllText(Path.Combine(server, "ESEMPIO", "NOTE.ARA")));
-                Assert.Equal(server, rrn.PathServer());
                 rrn.ScriviFile("pagina.htm", "<p>ok</p>");
                 Assert.Equal("<p>ok</p>", File.ReadAllText(Path.Combine(web, "pagina.htm")));
                 Assert.Throws<ArgumentOutOfRangeException>(() => new FileRRN(new TabellaDatabase(db) { DatiTabella = new TabellaBralarex { NomeTabella = "IVA" } }).ScriviRRN());

@@ -69,9 +69,9 @@ namespace Bralarex.UserControls.Cs
 
         private void textboxEmail_TextChanged(object sender, EventArgs e)
         {
-            // Two or more non-blank characters enable the button; a single character leaves it
-            // disabled.
-            if (textboxWeb.Text.Trim().Length > 1)
+            // Two or more non-blank characters enable the button, when EnabledApriBrowser allows it;
+            // a single character leaves it disabled.
+            if (textboxWeb.Text.Trim().Length > 1 && bEnabledApriBrowser)
             {
 
                 btnViewWeb.Enabled = true;

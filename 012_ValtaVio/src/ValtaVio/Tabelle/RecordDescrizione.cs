@@ -75,8 +75,7 @@ namespace ValtaVio.Tabelle
         public String sSQL(String s)
         {
             s = s.Replace("''", "'");
-            s = s.Replace("[", "[[]");
-            s = s.Replace("]", "[]]");
+            s = System.Text.RegularExpressions.Regex.Replace(s, @"[\[\]]", "[$0]");
             s = s.Replace("  ", " ");
             if (s.Length == 1)
             {

@@ -72,8 +72,7 @@ namespace ValtaVio.Tabelle
         public static string StringSqlGet(string s)
         {
             s = s.Replace("''", "'");
-            s = s.Replace("[", "[[]");
-            s = s.Replace("]", "[]]");
+            s = System.Text.RegularExpressions.Regex.Replace(s, @"[\[\]]", "[$0]");
 			// Only one pass, so three spaces become two, not one.
 			s = s.Replace("  "," ");
 			if( s.Length == 1 && s == " " ) 
