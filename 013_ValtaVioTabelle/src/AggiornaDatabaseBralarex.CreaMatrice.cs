@@ -6,8 +6,8 @@ namespace ValtaVio.Tabelle
 	{
 		/// <summary>
 		/// Builds the SQL commands (version, command) that bring the database from the stored version up to
-		/// date, and records the stored version in UltimaVersioneDB. No upgrade step follows any stored
-		/// version, so the matrix holds no command.
+		/// date, and records the stored version in UltimaVersioneDB. The upgrade steps are not in this
+		/// tree, so the matrix holds no command.
 		/// </summary>
 		private void CreaMatrice()
 		{

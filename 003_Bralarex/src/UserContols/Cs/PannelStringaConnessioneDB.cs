@@ -61,12 +61,8 @@ namespace Bralarex.UserContols.Cs
             // panel is shown already selects its type and driver.
             comboTipoDatabase.BindingContext = new BindingContext();
             comboDriveDatabase.BindingContext = new BindingContext();
-            // Il combo dei driver elenca anche quelli che GetADONETWrapper accetta oltre ai suoi.
-            var driver = (DataTable)comboDriveDatabase.DataSource;
-            foreach (var codice in new[] { "SQLSERVERCE", "SQLITE", "DBF", "XLS" })
-            {
-                driver.Rows.Add(codice);
-            }
+            // Il combo dei driver elenca anche SQLSERVERCE, che BralarexDBWrapper.GetConnection apre oltre a SqlClient.
+            ((DataTable)comboDriveDatabase.DataSource).Rows.Add("SQLSERVERCE");
         }
 
         /// <summary>
