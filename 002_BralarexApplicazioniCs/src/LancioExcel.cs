@@ -33,7 +33,7 @@ namespace Bralarex.Applicazioni.Cs
 			{
 				Process proc=new Process();
 				proc.StartInfo.FileName="Excel.exe";
-				proc.StartInfo.Arguments=NomeFile;
+				proc.StartInfo.Arguments="\""+NomeFile+"\"";
 				proc.Start();
 				
 			}
@@ -43,7 +43,7 @@ namespace Bralarex.Applicazioni.Cs
 				{
 					Process proc=new Process();
 					proc.StartInfo.FileName="SWRITER.exe";
-					proc.StartInfo.Arguments=NomeFile;
+					proc.StartInfo.Arguments="\""+NomeFile+"\"";
 					proc.Start();
 				}
 				catch

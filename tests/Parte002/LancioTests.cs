@@ -44,6 +44,7 @@ namespace Bralarex.Tests.Parte002
         public void ProgrammiAvviatiConIlFile()
         {
             Assert.Equal("Excel.exe a.xls", Avvia(() => new LancioExcel("a.xls")));
+            Assert.Equal(@"Excel.exe C:\Documenti utente\a.xls", Avvia(() => new LancioExcel(@"C:\Documenti utente\a.xls"))); // one argument
             Assert.Equal("Word.exe b.doc", Avvia(() => new LancioWord("b.doc")));
             Assert.Equal("iexplore.exe c.html", Avvia(() => new LancioIEExplorer("c.html")));
             LancioIEExplorer2 ie2 = null;
