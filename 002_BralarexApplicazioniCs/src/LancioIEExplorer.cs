@@ -25,11 +25,11 @@ namespace Bralarex.Applicazioni.Cs
 		/// <param name="NomeFile">path del file</param>
 		public LancioIEExplorer(string NomeFile)
 		{
-			// The path is passed without quotes, so a path with spaces reaches iexplore.exe as
-			// several arguments.
+			// The path is passed within quotes, so a path with spaces reaches iexplore.exe as
+			// a single argument.
 			Process proc=new Process();
 			proc.StartInfo.FileName="iexplore.exe";
-			proc.StartInfo.Arguments=NomeFile;
+			proc.StartInfo.Arguments="\"" + NomeFile + "\"";
 			proc.Start();
 		}
 	}
