@@ -32,7 +32,7 @@ namespace Bralarex.Applicazioni.Cs
 			proc.StartInfo.FileName="iexplore.exe";
 			// Files are looked up under data\print\html beside the executing assembly, e.g.
 			// "C:\app\lib.dll" and "a.html" give "C:\app\data\print\html\a.html".
-			proc.StartInfo.Arguments=this.GetFileLocation(Assembly.GetExecutingAssembly().Location)+"\\data\\print\\html\\"+NomeFile;
+			proc.StartInfo.Arguments="\""+this.GetFileLocation(Assembly.GetExecutingAssembly().Location)+"\\data\\print\\html\\"+NomeFile+"\"";
 			proc.Start();
 		}
 		

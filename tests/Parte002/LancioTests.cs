@@ -49,7 +49,7 @@ namespace Bralarex.Tests.Parte002
             Assert.Equal("iexplore.exe c.html", Avvia(() => new LancioIEExplorer("c.html")));
             LancioIEExplorer2 ie2 = null;
             var dll = Path.GetDirectoryName(typeof(LancioExcel).Assembly.Location);
-            Assert.Equal("iexplore.exe " + dll + "dataprinthtmld.html", Avvia(() => ie2 = new LancioIEExplorer2("d.html")));
+            Assert.Equal("iexplore.exe " + dll + @"\data\print\html\d.html", Avvia(() => ie2 = new LancioIEExplorer2("d.html")));
             Assert.Equal(dll, ie2.GetFileLocation(typeof(LancioExcel).Assembly.Location));
             Assert.Equal("outlook.exe", Avvia(() => new LancioOutlook().RunFile()));
             Assert.Equal("Word.exe /n e.doc", Avvia(() => new LancioFileApplicazione().RunFile("Word.exe", "/n e.doc")));
