@@ -20,13 +20,13 @@ namespace Bralarex.Applicazioni.Cs
 	public class LancioWord
 	{
 		/// <summary>
-		/// The file name goes unquoted to Word.exe; start failures are not caught.
+		/// The file name goes quoted to Word.exe; start failures are not caught.
 		/// </summary>
 		public LancioWord(String NomeFile)
 		{
 		    Process proc=new Process();
 			proc.StartInfo.FileName="Word.exe";
-			proc.StartInfo.Arguments=NomeFile;
+			proc.StartInfo.Arguments="\"" + NomeFile + "\"";
 			proc.Start();
 		}
 
