@@ -314,6 +314,9 @@ namespace Bralarex.UserControls.Cs
 				// out-of-range index ends up in the message box.
 				if ( dst.Tables[index].Rows.Count > 0 )
 				{
+					DataTable precedente = dst.Tables[sNomeTabella];
+					if ( precedente != null && precedente != dst.Tables[index] )
+						precedente.TableName = sNomeTabella + "_" + dst.Tables.IndexOf(precedente);
 					dst.Tables[index].TableName = sNomeTabella;
 					this.Enabled=true;
 					SetDataBinding(dst,sNomeTabella);
