@@ -172,9 +172,11 @@ namespace Bralarex.UserControls.Cs
                      // missing one, or a comment node, throws here.
                      if (nodocol.Attributes["nome"].Value == col.Text)
                      {
-                         // Convert.ToInt32 throws on non-numeric text, and a DisplayIndex outside
-                         // the column count is rejected by ListView.
-                         col.DisplayIndex = Convert.ToInt32(nodocol.Attributes["displayindex"].Value);
+                         // Convert.ToInt32 throws on non-numeric text; a DisplayIndex outside
+                         // the column count is skipped.
+                         int displayIndex = Convert.ToInt32(nodocol.Attributes["displayindex"].Value);
+                         if (displayIndex >= 0 && displayIndex < Columns.Count)
+                             col.DisplayIndex = displayIndex;
                          col.Width = Convert.ToInt32(nodocol.Attributes["width"].Value);
                          // Only the first column with this header text takes the saved values.
                          break;

@@ -98,6 +98,9 @@ namespace Bralarex.Tests.Parte004
                     Assert.Equal(1, dopo.Columns[0].DisplayIndex);
                     Assert.Equal(123, dopo.Columns[0].Width);
                     Assert.Equal(60, dopo.Columns[1].Width);
+                    File.WriteAllText(file, "<Columns><Column nome=\"Qta\" displayindex=\"2\" index=\"2\" width=\"70\" /></Columns>");
+                    dopo.RicercaFileConfigXML(nome);                      // saved with a column more than the list has
+                    Assert.Equal(70, dopo.Columns[1].Width);
                 }
             }
             finally
