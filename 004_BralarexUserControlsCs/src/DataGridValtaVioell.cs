@@ -74,9 +74,10 @@ namespace Bralarex.UserControls.Cs
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
             DalvoNor.DataItaliana dataItaliana = new DalvoNor.DataItaliana();
-            // The formatted value supplied by the grid is thrown away and rebuilt from the raw
-            // value, so value must not be null when painting.
-            formattedValue = dataItaliana.Forario(value.ToString());
+            // When value is not null, the formatted value supplied by the grid is thrown away and
+            // rebuilt from the raw value.
+            if (value != null)
+                formattedValue = dataItaliana.Forario(value.ToString());
             // Metto in rosa le righe con orario ritardatario
             if (VerificaRitardoOggi == true)
                 cellStyle.BackColor = Color.Coral;

@@ -18,6 +18,7 @@ namespace Bralarex.Tests.Parte004
             g.Columns.Add(icone);
             g.Rows.Add("140509", true);
             g.Rows.Add("83000", false);
+            g.Rows.Add(null, false);                                      // no time yet: painted empty
             using (Schermo.Mostra(g))
             {
                 icone.Image = new Bitmap(16, 8);
