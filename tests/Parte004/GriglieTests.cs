@@ -116,6 +116,9 @@ namespace Bralarex.Tests.Parte004
                 g.CurrentCell = g.Rows[1].Cells[0];
                 Voce(g.contextMenuStrip1, "Copia Riga").PerformClick();
                 Assert.Equal("<TABLE><tr><td>Riga:</td><td>7</td></tr></TABLE>", Clipboard.GetText());
+                g.CurrentCell = null;                                     // no current row: nothing copied
+                Voce(g.contextMenuStrip1, "Copia Riga").PerformClick();
+                Assert.Equal("<TABLE><tr><td>Riga:</td><td>7</td></tr></TABLE>", Clipboard.GetText());
             }
         }
     }
