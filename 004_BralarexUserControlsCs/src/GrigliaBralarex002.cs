@@ -271,6 +271,8 @@ namespace Bralarex.UserControls.Cs
         {
             string riga = "";
 
+            if (CurrentRow == null)
+                return;
             DataRowView riga1 = (DataRowView)CurrentRow.DataBoundItem;
             
             DataRow _rigaDType = riga1.Row;
