@@ -55,11 +55,12 @@ namespace Bralarex.UserControls.Cs
 		{
 			if (iNumeroCharForLine < 9999)
 			{
-				// Compares the line count, not characters per line, against the limit, then
-				// appends a line break after it is passed.
-				if (Lines.Length > iNumeroCharForLine)
+				// Inserts a line break at the caret when the characters before it on its line have
+				// reached the per-line limit. base.Text keeps the line breaks that Text turns into <BR>.
+				int iInizioRiga = base.Text.Substring(0, SelectionStart).LastIndexOf('\n') + 1;
+				if (!char.IsControl(e.KeyChar) && SelectionStart - iInizioRiga >= iNumeroCharForLine)
 				{
-					Text = Text + "\r\n";
+					SelectedText = Environment.NewLine;
 				}
 			}
 		}

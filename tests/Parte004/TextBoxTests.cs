@@ -47,6 +47,9 @@ namespace Bralarex.Tests.Parte004
                 n.Text = "RIGA UNO<BR>RIGA DUE";
                 Assert.Equal(new[] { "RIGA UNO", "RIGA DUE" }, n.Lines);
                 Assert.Equal("RIGA UNO<BR>RIGA DUE", n.Text);
+                n.Text = ""; n.NumeroCharForLine = 4;
+                Schermo.Digita(n, "abcdef");                              // a full line breaks at the caret
+                Assert.Equal(new[] { "ABCD", "EF" }, n.Lines);
                 nn.Text = "Prima<BR>seconda";
                 Assert.Equal(2, nn.Lines.Length);
                 Assert.Equal("Prima<BR>seconda", nn.Text);
