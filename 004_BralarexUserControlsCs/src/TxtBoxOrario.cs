@@ -94,21 +94,26 @@ namespace Bralarex.UserControls.Cs {
         private void OnLeave(object sender, EventArgs e) {
             if (Controllo) {
 
-                // On an invalid time focus is sent back to the box, but the integer conversion
-                // below still runs.
+                // On an invalid time focus is sent back to the box; the integer conversion below
+                // still runs, so digits typed without colons come back as hh:mm:ss.
                 if (!IVAIsValid(Text)) {
                     errorProvider1.SetError(this, "Orario non valido");
                     BackColor = System.Drawing.Color.Orange;
                     Focus();
+                } else {
+                    errorProvider1.SetError(this, "");
+                    ResetBackColor();
                 }
             }
             //Conversione in Intero
             string s = "";
             s = System.Text.RegularExpressions.Regex.Replace(Text, @"[:]", "");
             if (Text.Length > 0) {
-                // Removing the colons leaves the digits only; text that is not all digits makes
-                // Int32.Parse throw.
-                OrarioMatematico = Int32.Parse(s);
+                // Removing the colons leaves the digits only; text that is not all digits is
+                // left as it is.
+                int orario;
+                if (Int32.TryParse(s, out orario))
+                    OrarioMatematico = orario;
             } else {
                 OrarioMatematico = 0;
                 ResetText();

@@ -44,6 +44,14 @@ namespace Bralarex.Tests.Parte004
                 Assert.False(b.IVAIsValid("8.30"));
                 b.OrarioMatematico = 0;
                 Assert.Equal("00:00:00", b.Text);
+                b.Text = "08:3A:00";                                      // pasted, not a time: marked and kept
+                Schermo.Evento(b, "OnLeave", EventArgs.Empty);
+                Assert.Equal(("08:3A:00", System.Drawing.Color.Orange), (b.Text, b.BackColor));
+                b.Text = "083000";                                        // digits alone come back as hh:mm:ss
+                Schermo.Evento(b, "OnLeave", EventArgs.Empty);
+                Assert.Equal("08:30:00", b.Text);
+                Schermo.Evento(b, "OnLeave", EventArgs.Empty);            // a valid time clears the mark
+                Assert.NotEqual(System.Drawing.Color.Orange, b.BackColor);
             }
         }
 
