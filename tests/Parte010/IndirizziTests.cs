@@ -31,8 +31,10 @@ namespace Bralarex.Tests.Parte010
                 f.Ctl.listaAllegati.Add("/tmp/offerta.pdf");             // with attachments: MAPI, absent here
                 Assert.Contains("Impossibile inviare", Finestra<TextBoxMecEmailAddress>.RispondiA(invia.PerformClick, "OK"));
             }
-            using (var f = new Finestra<TextBoxMecMultiEmailAddress>())
+            var allegati = new ArrayList { "/tmp/offerta.pdf" };
+            using (var f = new Finestra<TextBoxMecMultiEmailAddress>(c => c.listaAllegati = allegati))
             {
+                Assert.Same(allegati, f.Ctl.listaAllegati);              // set before Load, kept
                 f.Ctl.Text = "a@b.it;c@d.it";
                 Assert.True(f.Trova<Button>("btnSendEmail").Enabled);
                 f.Ctl.Text = "xyz";

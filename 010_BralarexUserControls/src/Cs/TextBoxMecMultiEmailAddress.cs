@@ -107,9 +107,11 @@ namespace Bralarex.UserControls.Cs
 			{
 				btnSendEmail.Enabled=false;
 			}
-			// Any list assigned to listaAllegati before Load is replaced here by an empty one, so
-			// attachments must be added once the control has loaded.
-			_listaAllegati=new ArrayList();
+			// A list assigned to listaAllegati before Load is kept; otherwise an empty one is created.
+			if (_listaAllegati==null)
+			{
+				_listaAllegati=new ArrayList();
+			}
 		}
 		#endregion
 
