@@ -583,7 +583,7 @@ namespace Bralarex.UserControls
 					{
 						dValore*=(1+(dScontoRiga/100));
 					}
-					if (sTipoSconto=="P")
+					if ((sTipoSconto=="P") && (dScontoRiga!=0))
 					{
 						dValore*=(dScontoRiga);
 					}

@@ -32,6 +32,8 @@ namespace Bralarex.Tests.Parte010
                 Assert.Equal(25, c.ValoreLordoMagazzino);
                 c.TipoSconto = "P"; c.ScontoRiga = 0.5;                  // P multiplies by the rate itself
                 Assert.Equal("45", c.ValoreNetto);
+                c.Sconto = 0; c.ScontoRiga = 0;                           // P with no rate leaves the price
+                Assert.Equal("100", c.ValoreNetto);
                 c.TipoOperazioneSconto = "X"; c.CaloloValori();          // other operations apply no discount
                 Assert.Equal("100", c.ValoreNetto);
                 c.Coeff = 0;                                              // 0 becomes 1
