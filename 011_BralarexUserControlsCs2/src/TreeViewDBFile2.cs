@@ -405,7 +405,7 @@ namespace Bralarex.UserControls.Cs2
                 NodoMovimentato = (TreeNodeDBFile)e.Data.GetData(typeof(TreeNodeDBFile));
 
                 //sposto solo i nodi che non sono contenitori
-                if ((dragEDropSoloContenuto && !NodoMovimentato.Contentitore) || !dragEDropSoloContenuto)
+                if (((dragEDropSoloContenuto && !NodoMovimentato.Contentitore) || !dragEDropSoloContenuto) && !EDiscendente(targetNode, NodoMovimentato))
                 {
                 
                     //aggiungo il ramo padre quello in cui sto andando
@@ -437,6 +437,14 @@ namespace Bralarex.UserControls.Cs2
                 }
             }
 
+        }
+        private bool EDiscendente(TreeNode nodo, TreeNode antenato)
+        {
+            for (TreeNode n = nodo; n != null; n = n.Parent)
+            {
+                if (n == antenato) return true;
+            }
+            return false;
         }
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {

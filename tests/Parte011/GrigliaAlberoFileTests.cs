@@ -82,6 +82,10 @@ namespace Bralarex.Tests.Parte011
 
                 Schermo.Evento(albero, "OnDragDrop", new DragEventArgs(new DataObject(a), 0, punto.X, punto.Y, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Same(a, radice.Nodes[0]);                            // containers move only when DragEDropSoloContenuto is off
+                c.DragEDropSoloContenuto = false;
+                Schermo.Evento(albero, "OnDragDrop", new DragEventArgs(new DataObject(radice), 0, punto.X, punto.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Same(radice, albero.Nodes[0]);                       // not into its own branch
+                Assert.Same(a, radice.Nodes[0]);
             }
         }
     }
