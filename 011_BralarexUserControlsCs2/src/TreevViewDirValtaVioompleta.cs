@@ -550,13 +550,15 @@ namespace Bralarex.UserControls.Cs2
             }
         }
         /// <summary>
-        /// The "Scan this Dir" item is hidden while the scan runs, because DoEvents keeps the
-        /// context menu usable during it.
+        /// The "Scan this Dir" item is hidden and the scan button disabled while the scan runs,
+        /// because DoEvents keeps the context menu and the button usable during it.
         /// </summary>
         private void btnScanDir_Click(object sender, EventArgs e)
         {
             this.toolStripMenuScanThisDir.Visible = false;
+            this.btnScanDir.Enabled = false;
             ScansionaDirectory();
+            this.btnScanDir.Enabled = true;
             this.toolStripMenuScanThisDir.Visible = true;
         }
         /// <summary>
@@ -738,6 +740,7 @@ namespace Bralarex.UserControls.Cs2
             catch (Exception ec)
             {
                 MessageBox.Show(ec.Message);
+                return;
             }
             root = xmlDoc.DocumentElement;
             string[] vettore1;
