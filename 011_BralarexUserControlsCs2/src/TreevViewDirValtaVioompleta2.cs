@@ -266,14 +266,16 @@ namespace Bralarex.UserControls.Cs2
 		}
 		public void PopulateTreeView(string directoryValue, TreeNode parentNode)
 		{
-			// These two calls run before the try, so an exception from them is handled by the
-			// caller's catch, not by this one.
-			string[] directoryArray = Directory.GetDirectories(directoryValue);
-			string[] fileArray      = Directory.GetFiles(directoryValue);
+			// These two calls run inside the try, so an access error on this folder is handled
+			// here and the caller goes on with its other folders and files.
+			string[] directoryArray;
+			string[] fileArray;
 			bool aggiungi =false;		
 			try
 			{
 				// Popolamento Rami 
+				directoryArray = Directory.GetDirectories(directoryValue);
+				fileArray      = Directory.GetFiles(directoryValue);
 				if (directoryArray.Length > 0)
 				{	// ricorsione privi di files e con file
 					foreach(string dirx in directoryArray)
@@ -627,10 +629,12 @@ namespace Bralarex.UserControls.Cs2
 
 		private void btnScanDir_Click(object sender, System.EventArgs e)
 		{
-			// The "scan this dir" menu item is hidden while scanning, because DoEvents could
-			// otherwise start a nested scan from the context menu.
+			// The "scan this dir" menu item is hidden and the button disabled while scanning,
+			// because DoEvents could otherwise start a nested scan from either.
 			toolStripMenuScanThisDir.Visible=false;
+			btnScanDir.Enabled=false;
 			ScansionaDirectory();
+			btnScanDir.Enabled=true;
 			toolStripMenuScanThisDir.Visible=true;
 
 			// The settings file is rewritten only when it already exists. A missing file is not
@@ -678,7 +682,7 @@ namespace Bralarex.UserControls.Cs2
 			{
 				// A right-click records the node under the pointer for the context menu actions.
 				// Any other button clears it, so those actions then do nothing.
-				this.mySelectedNode = (TreeViewDirNode)treeView1.GetNodeAt(e.X,e.Y);
+				this.mySelectedNode = treeView1.GetNodeAt(e.X,e.Y) as TreeViewDirNode;
 				if (this.mySelectedNode != null && this.mySelectedNode.Contenitore)
 				{
 					this.toolStripMenuScanThisDir.Enabled = true;
@@ -819,6 +823,7 @@ namespace Bralarex.UserControls.Cs2
 			catch(Exception ex)
 			{
 				MessageBox.Show(ex.Message);
+				return;
 			}
 			myXmlElement = myXmlDoc.DocumentElement; 
 			// At most 100 entries per kind are kept. Past that, the index throws, the catch skips
