@@ -10,7 +10,8 @@ namespace Bralarex.Tests.Parte012
         [Fact]
         public void ArgomentiDaRigaDiComando()
         {
-            var a = new ArgumentsCL(new[] { "-ditta", "12", "/out:\"C:\\x\"", "--debug", "-user=mario", "-user=luigi" });
+            var a = new ArgumentsCL(new[] { "-ditta", "12", "/out:\"C:\\x\"", "--debug", "-user=mario", "-user=luigi", "-dir", "C:\\dati" });
+            Assert.Equal("C:\\dati", a["dir"]);
             Assert.Equal("12", a["ditta"]);
             Assert.Equal("C:\\x", a["out"]);
             Assert.Equal("true", a["debug"]);

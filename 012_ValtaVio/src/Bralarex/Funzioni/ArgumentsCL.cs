@@ -32,6 +32,9 @@ namespace Bralarex.Funzioni
 			foreach(string Txt in Args)
 			{
 				Parts = Spliter.Split(Txt,3);
+				// While a name is pending, a token without a name prefix is its value as a whole.
+				if(Parameter != null && !Regex.IsMatch(Txt, @"^-{1,2}|^/"))
+					Parts = new string[]{ Txt };
 				switch(Parts.Length){
 					case 1:
 						// A bare token is the value of the pending name. With no pending name, it
