@@ -40,6 +40,7 @@ namespace Bralarex.Tests.Parte012
                 Assert.Equal("DADO", t.ControllaCampo(new[] { "CONTA = 2" }, "DESCRIZIONE"));
                 Assert.True(t.ControllaRecord(new[] { "DESCRIZIONE = 'VITE'" }));
                 Assert.True(t.EseguiComandi("INSERT ORDCLIRIGHE (CONTA, DESCRIZIONE) VALUES (4, 'PERNO')"));
+                Assert.False(t.EseguiComandi(new[] { "UPDATE ORDCLIRIGHE SET NOTE = 'x' WHERE CONTA = 4", "UPDATE NESSUNA SET X = 1" })); // one failed
 
                 Assert.True(t.UpdateCampo(1, "QTA", 7));
                 Assert.True(t.UpdateCampo(1, "DESCRIZIONE", "VITE M6"));
@@ -86,6 +87,10 @@ namespace Bralarex.Tests.Parte012
                 Assert.Equal("PROVIDER_SQLCLIENTCE", ce.Provider());
                 Assert.True(ce.ConnessioneOK());
                 Assert.False(Righe(file + ".manca").ConnessioneOK());
+                var w = BralarexDBWrapper.GetADONETWrapper("SQLSERVERCE", file, "", "", "");
+                Assert.False(w.ControllaDataReader("SELECT * FROM ORDCLIRIGHE"));  // the reader closed its connection:
+                Assert.Equal(1, w.ExecuteNonQuery("INSERT INTO ORDCLIRIGHE (CONTA) VALUES (1)")); // a new one is opened
+                w.Dispose();
 
                 var sql = new TabellaBralarex("ORDCLIRIGHE", "", "CONTA", "SQLSERVER", 1, "SQLSERVER", "sa", "ESEMPIO", 1, "segreta", "127.0.0.1");
                 Assert.Equal("Data Source = 127.0.0.1; Initial Catalog = ESEMPIO; Integrated Security = False; User Id = sa; Password = segreta; MultipleActiveResultSets = True",

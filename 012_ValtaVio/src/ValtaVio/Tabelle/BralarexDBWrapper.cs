@@ -286,6 +286,7 @@ namespace ValtaVio.Tabelle
             {
                 if(bDisposing)
                 {
+                    Disconnect();
                 }
             }
             this.m_bDisposed = true;
@@ -852,8 +853,8 @@ namespace ValtaVio.Tabelle
         {
             try
             {
-                // Disconnect is not called first; the previous connection and command fields are
-                // simply replaced.
+                // Any previous connection and command are released before the fields are replaced.
+                Disconnect();
                 m_oConnection = GetConnection();
                 m_oConnection.ConnectionString = this.ConnectionString;
                 // Create a connection to the database
@@ -862,11 +863,13 @@ namespace ValtaVio.Tabelle
                 // Create a comand using the query and connection
                 m_oCommand = m_oConnection.CreateCommand();
                 m_oCommand.CommandText = sSQL;
+                m_oCommand.CommandType = oType;
                 // Pass CloseConnection so that the connection is closed by the reader.
                 IDataReader oReader = m_oCommand.ExecuteReader(CommandBehavior.CloseConnection);
                 // The command is dropped once the reader exists. Because of
                 // CommandBehavior.CloseConnection, closing the reader also closes the connection.
                 m_oCommand = null;
+                m_bConnected = false;
                 return oReader;
             }
             catch (Exception ex)
@@ -1053,11 +1056,12 @@ namespace ValtaVio.Tabelle
             }
             catch
             {
+                Disconnect();
+                return false;
             }
             // The result is the sum of affected rows, not success. Three updates touching 2, 0 and
             // 1 rows give 3 and true. Statements that all touch 0 rows give false even though none
-            // failed. An exception after some rows changed still gives true, because the catch
-            // swallows it.
+            // failed. An exception gives false, even after some rows changed.
             if (returnValue > 0)
             {
                 return true;
