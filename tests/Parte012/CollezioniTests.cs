@@ -45,6 +45,9 @@ namespace Bralarex.Tests.Parte012
             aziende.ModificaColAziende += (o, e) => tolta = ((ModificaColAziendeEventArgs)e).Azienda;
             aziende.Sort(0);
             Assert.Equal("ALFA", aziende.Item(0).Descrizione);
+            aziende.Add(new RecordAzienda { Descrizione = "ACME" });
+            aziende.Sort(2);                                          // the appended one goes into place
+            Assert.Equal("ACME", aziende.Item(0).Descrizione);
             aziende.Remove(b);
             Assert.Same(b, tolta);
             Assert.Null(aziende.Item("BETA"));

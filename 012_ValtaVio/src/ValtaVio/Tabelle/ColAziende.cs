@@ -107,9 +107,9 @@ namespace ValtaVio.Tabelle
 		{
 			int i = 0;
 
-			// An empty or one-element tail is left as it is; elements before beginIndex are
+			// An empty tail is left as it is; elements before beginIndex are
 			// assumed already sorted.
-			if( beginIndex >=  List.Count-1 )
+			if( beginIndex >=  List.Count )
 			{
 				return;
 			}		
