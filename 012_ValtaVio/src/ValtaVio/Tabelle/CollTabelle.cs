@@ -213,7 +213,7 @@ namespace ValtaVio.Tabelle
         public void Sort(int beginIndex)
         {
 
-            if (beginIndex >= this.List.Count - 1) return;
+            if (beginIndex >= this.List.Count) return;
 
 
             for (int i = beginIndex; i < this.List.Count; i++)
