@@ -24,6 +24,16 @@ namespace Bralarex.Tests.Parte012
             Assert.Equal(1, db.Item("P22_AMBIENTE").IdDatabase);
             Assert.True(righe.ConnessioneOK());
             Assert.Equal(0, righe.ContaRecord());
+
+            string altra = Path.Combine(Path.GetTempPath(), "bralarex-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(altra, "data", "ambiente"));
+            File.WriteAllText(Path.Combine(altra, "data", "ambiente", "ditte.xml"), "<DITTE><DITTA id=\"2\" nome=\"ALTRA\"><DATABASES>" +
+                "<DATABASE id=\"1\" drive=\"SQLSERVERCE\" tipo=\"SQLSERVERCE\" utente=\"\" pwd=\"\" server=\"\">altra.sdf</DATABASE></DATABASES></DITTA></DITTE>");
+            azienda.Codice = "ALTRA";
+            azienda.ImpostazioneInizialiLocali(altra);                // another company: its connection replaces the first one's
+            Directory.Delete(altra, true);
+            Assert.Equal("altra.sdf", db.Item("ORDCLIRIGHE").NomeDatabase);
+            Assert.Equal(208, db.Count);
         }
 
         [Fact]

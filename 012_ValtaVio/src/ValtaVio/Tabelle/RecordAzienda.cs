@@ -692,7 +692,7 @@ namespace ValtaVio.Tabelle
         /// <summary>
         /// Registers the full list of known tables against database id 1. It uses the my_*
         /// connection values current at the moment of the call, so those must be set first. Each
-        /// call adds every table again.
+        /// call registers every table again, replacing any entry with the same name.
         /// </summary>
         public void CaricaDatabase()
         {
@@ -961,6 +961,7 @@ namespace ValtaVio.Tabelle
 
             newtable.location = location;
 
+            DatabaseBralarex.Remove(nome);
             DatabaseBralarex.Add(newtable);
         }
 
