@@ -36,6 +36,8 @@ namespace Bralarex.Tests.Parte012
                 Assert.True(tab.CaricaFileXmlBool());
                 Assert.Equal("VITE", tab.CercaElementoXPath("//RIGA[@n=1]/ART").InnerText);
                 Assert.Equal(2, tab.CaricaListaNodi(tab.CercaNodoXPath("/ORDINE")).Count);
+                tab.ScansioneAlbero();
+                Assert.StartsWith("RIGA\nART\n", tab.MyStringWriter.ToString().Replace("\r", ""));
             }
             finally { File.Delete(file); }
         }

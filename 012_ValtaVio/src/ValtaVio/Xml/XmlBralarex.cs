@@ -364,14 +364,14 @@ namespace ValtaVio.Xml
             // Whitespace is kept here but not when loading from a file, so the same XML can give
             // extra whitespace child nodes depending on how it was loaded.
             xDoc.PreserveWhitespace = true;
-            // The text goes through MyStringWriter and is appended to whatever it already holds,
-            // so a second call would hand LoadXml the old and new text together and fail to parse.
+            // The text goes through MyStringWriter and is appended to whatever it already holds.
             xDoc.LoadXml(MyStringWriter.ToString());
 
             MyStringWriter.Flush();
-            // After Close the writer can no longer be written to, but it is not null, so a later
-            // LoadXMLFromString or XmlTree on this instance throws instead of making a new writer.
+            // The writer is closed after one load and replaced with a new one, so a later
+            // LoadXMLFromString or XmlTree on this instance can write to it.
             MyStringWriter.Close();
+            MyStringWriter = new System.IO.StringWriter();
         }
         #endregion
 

@@ -92,9 +92,10 @@ namespace ValtaVio.Tabelle.Xml
 		/// </param>
 		public XmlBralarex(string PathFile)
 		{
-            // This constructor leaves MyStringWriter null, so ScansioneAlbero and XmlTree throw
-            // unless it is set first; LoadXMLFromString creates one on demand.
+            // This constructor also prepares MyStringWriter, so ScansioneAlbero and XmlTree can
+            // write to it; LoadXMLFromString creates one on demand if it is set to null.
             sNomeFile = PathFile;
+            MyStringWriter = new StringWriter();
         }
 
         /// <summary>
@@ -414,17 +415,17 @@ namespace ValtaVio.Tabelle.Xml
                 MyStringWriter= new StringWriter();
             }
 
-            // Appends to any text already in the writer, so a writer used for one load would parse
-            // old text too.
+            // Appends to any text already in the writer, such as the names written by XmlTree.
             MyStringWriter.Write (stringaXML);
             xDoc = new XmlDocument();
             xDoc.XmlResolver = null;
             xDoc.PreserveWhitespace = true;
             xDoc.LoadXml(MyStringWriter.ToString());
             MyStringWriter.Flush();
-            // The writer is closed after one load; a second call on the same instance throws when
-            // writing to it.
+            // The writer is closed after one load and replaced with a new one, so a second call
+            // on the same instance can write to it.
             MyStringWriter.Close();
+            MyStringWriter = new StringWriter();
         }
 
 		/// <summary>
