@@ -60,6 +60,7 @@ namespace Bralarex.Tests.Parte012
             var ditta = new XmlIDDitta("ESEMPIO");
             Assert.Equal("SQLSERVERCE", ditta.Nodo.SelectSingleNode("DATABASES/DATABASE[@id=1]").Attributes["drive"].Value);
             Assert.Null(new XmlIDDitta("NESSUNA").Nodo);
+            Assert.Null(new XmlIDDitta("L'OFFICINA").Nodo);
 
             var form = new Xmlinterfaccia("FormDitta", 1);
             Assert.Equal(3, form.campi.Count);

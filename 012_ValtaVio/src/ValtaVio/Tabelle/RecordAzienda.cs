@@ -665,7 +665,7 @@ namespace ValtaVio.Tabelle
         /// chosen from the content. For example, ACME gives 'ACME', and Rossi's gives "Rossi's". A
         /// null value gives the empty literal ''.
         /// </summary>
-        private static string XPathLiteral(string valore)
+        internal static string XPathLiteral(string valore)
         {
             if (valore == null)
                 return "''";

@@ -7,10 +7,10 @@ namespace ValtaVio.Xml
 	{
 		public XmlIDDitta(string NomeAzienda) : base(@"\data\ambiente\ditte.xml",true)
 		{
-			// The company name goes into the attribute test unchanged. The match is exact and
-			// depends on case.
-			XPathQuery="*/DITTA[@nome='{0}']";
-			XPathQuery=string.Format(XPathQuery, NomeAzienda);
+			// The company name goes into the attribute test as an XPath literal, so an apostrophe
+			// in it is kept. The match is exact and depends on case.
+			XPathQuery="*/DITTA[@nome={0}]";
+			XPathQuery=string.Format(XPathQuery, ValtaVio.Tabelle.RecordAzienda.XPathLiteral(NomeAzienda));
 			Nodo=CercaNodoXPath();
 		}
 	}
