@@ -21,6 +21,7 @@ namespace Bralarex.Tests.Parte013
             Assert.Equal(new object[] { 11, 10, "Config", "FormAmbiente.dll", "Bralarex.Applicazioni.FormAmbiente", 1, 0 },
                 new[] { "ID", "PARENT", "PARENTNAME", "ASSEMBLER", "CLASSE", "LITE", "VEDI" }.Select(c => ambiente[c]));
             Assert.Equal(208, righe.Count);
+            Assert.Equal(208, righe.Select(r => r["ID"]).Distinct().Count());
         }
 
         [Fact]

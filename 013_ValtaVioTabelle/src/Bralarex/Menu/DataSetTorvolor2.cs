@@ -1056,7 +1056,7 @@ namespace Bralarex.Menu
 
 		private void RiempieCRM()
 		{
-			int id = 330;
+			int id = 340;
 			int padre = id; //primo elemento
 
 			#region CRM
