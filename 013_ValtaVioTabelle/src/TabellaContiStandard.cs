@@ -390,9 +390,9 @@ public class TabellaContiStandard:TabellaDatabase
     /// <returns>Stringa del conto estratta dalla tabella "PDCCONTIPRINCIPALI".</returns>
     public string GetStringaConto(int pdc, int conto)
     {
-        // The collection is loaded only when it is empty and pdc is positive. A collection already
-        // loaded for another header is not reloaded, so a lookup for a different pdc returns "".
-        if (Count == 0)
+        // The collection is loaded when pdc is positive and it is empty or does not hold the
+        // requested account. A collection loaded for another header is then reloaded for pdc.
+        if (Count == 0 || Item(pdc, conto) == null)
             if (pdc > 0)
                 CreaCollezione(pdc);
         if (Count > 0)

@@ -31,16 +31,17 @@ namespace Bralarex.Tests.Parte013
             using (var d = new Database013())
             {
                 Database.Esegui(d.File, "INSERT INTO PDCTESTATE (TESTATAPDC, DESCRIZIONE, NLIVELLI, CONTA) VALUES (@p0, @p1, @p2, @p3)", 2, "PIANO CEE", 3, 1);
+                Database.Esegui(d.File, "INSERT INTO PDCTESTATE (TESTATAPDC, DESCRIZIONE, NLIVELLI, CONTA) VALUES (@p0, @p1, @p2, @p3)", 3, "PIANO UE", 1, 2);
                 Database.Esegui(d.File, "INSERT INTO PDCMEK (TESTATAPDC, CONTO, DESCRIZIONE, CONTA) VALUES (@p0, @p1, @p2, @p3)", 2, "110.010.0001", "CREDITI V/CLIENTI", 1);
                 var testata = new RecordTestataCodiceConto(2, d.Db);
                 Assert.Equal(new object[] { "PIANO CEE", 3, 10, 1 }, new object[] { testata.Descrizione, testata.NumeroLivelli, testata.LunghezzaTotale, testata.Contatore });
 
                 var conti = new TabellaContiStandard(d.Db);
-                foreach (var (riga, conto) in new[] { (10, "110.010.0001"), (40, "410.010.0001"), (61, "220.030.0001") })
+                foreach (var (pdc, riga, conto) in new[] { (2, 10, "110.010.0001"), (2, 40, "410.010.0001"), (2, 61, "220.030.0001"), (3, 10, "C01") })
                 {
                     var r = new RecordContoStandard { Codice = riga, Descrizione = "CONTO " + riga };
                     r.CodiceConto.Codice = conto;
-                    r.CodiceConto.TestataCodiceConto.Codice = 2;
+                    r.CodiceConto.TestataCodiceConto.Codice = pdc;
                     Assert.NotNull(conti.Insert(r));
                 }
                 var agg = new RecordContoStandard { Codice = 40 };
@@ -54,6 +55,7 @@ namespace Bralarex.Tests.Parte013
                 Assert.Equal("", conti.GetStringaConto(2, 2, "IMPORTO"));
                 var cliente = conti.Item(2, 10);
                 Assert.Equal(new object[] { "CREDITI V/CLIENTI", 3 }, new object[] { cliente.CodiceConto.Descrizione, cliente.CodiceConto.TestataCodiceConto.NumeroLivelli });
+                Assert.Equal("C01", conti.GetStringaConto(3, 1, "IMPORTO"));  // another chart after the first
             }
         }
 
