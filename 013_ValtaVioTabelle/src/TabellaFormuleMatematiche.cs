@@ -182,12 +182,11 @@ namespace ValtaVio.Tabelle
 
         /// <summary>
         /// Insertion sort by Codice, starting at beginIndex. Items before beginIndex are treated as
-        /// already sorted. For a list of 0 or 1 items, or when beginIndex is at or past the last
-        /// item, it returns straight away.
+        /// already sorted. When beginIndex is past the last item, it returns straight away.
         /// </summary>
         public void Sort(int beginIndex) 
         {
-            if(beginIndex >= List.Count-1) return;
+            if(beginIndex >= List.Count) return;
 
             for(int i = beginIndex; i < List.Count; i++)
             {
