@@ -221,11 +221,11 @@ namespace ValtaVio.Tabelle
                 
         /// <summary>
         /// Insertion sort over the list from beginIndex onwards, assuming the items before it are
-        /// already sorted; a list with at most one element past beginIndex is left unchanged.
+        /// already sorted; a beginIndex past the last element leaves the list unchanged.
         /// </summary>
         public void Sort(int beginIndex)
         {
-            if(beginIndex >= this.List.Count-1)
+            if(beginIndex >= this.List.Count)
                 return;
 
             for (int i = beginIndex; i < this.List.Count; i++) 

@@ -156,12 +156,12 @@ namespace ValtaVio.Tabelle
     	
     	/// <summary>
     	/// Insertion sort over the whole list. Elements before beginIndex are taken as already
-    	/// ordered, and each later element is shifted left into place. With one element or fewer
-    	/// left, nothing is done.
+    	/// ordered, and each later element is shifted left into place. With no element left,
+    	/// nothing is done.
     	/// </summary>
     	public void Sort (int beginIndex)
     	{
-    		if (beginIndex >= List.Count - 1)
+    		if (beginIndex >= List.Count)
         	{
         		return;
     		}

@@ -245,8 +245,8 @@ public class TabellaContiStandard:TabellaDatabase
     /// <param name="beginIndex">Indice del primo record.</param>
     public void Sort(int beginIndex)
     {
-        // Nothing is done when fewer than two items remain from beginIndex onward.
-        if (beginIndex >= List.Count - 1) return;
+        // Nothing is done when no item remains from beginIndex onward.
+        if (beginIndex >= List.Count) return;
 
         // This is an insertion sort by row code only. Each item is compared backwards all the way
         // to index 0, so items before beginIndex also take part.

@@ -251,12 +251,12 @@ namespace ValtaVio.Tabelle
 
 		/// <summary>
 		/// Insertion sort over the whole list by the three codes, starting at beginIndex. Elements
-		/// before beginIndex are expected to be already in order. A list with fewer than two
-		/// elements after beginIndex is left unchanged.
+		/// before beginIndex are expected to be already in order. A list with no element from
+		/// beginIndex on is left unchanged.
 		/// </summary>
 		public void Sort(int beginIndex)
 		{
-			if(beginIndex < List.Count - 1)
+			if(beginIndex < List.Count)
 			{
 				for(int firstUnsorted = beginIndex ; firstUnsorted < List.Count ; firstUnsorted++)
 				{
