@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Bralarex.Tests.Parte004
 {
-    public class DataGridValtaVioellTests
+    public class DataGridBralarexCellsTests
     {
         [Fact]
         public void J28_CellaOrarioConSelettoreECellaIcona()

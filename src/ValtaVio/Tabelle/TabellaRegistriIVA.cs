@@ -9,7 +9,7 @@ using ValtaVio.Tabelle;
 namespace ValtaVio.Tabelle
 {
     /// <summary>
-    /// Descrizione di riepilogo per TabRegIVA.
+    /// Descrizione di riepilogo per TabellaRegistriIVA.
     /// </summary>
     public class TabellaRegistriIVA: TabellaDatabase
     {
