@@ -37,7 +37,7 @@ namespace Bralarex.Tests.Parte001
             using (var pr = Process.Start(psi)) { var o = pr.StandardOutput.ReadToEnd(); pr.WaitForExit(); return o; }
         }
 
-        [Fact] // J01
+        [Fact]
         public void AmbienteDescriveLaMacchina()
         {
             var a = new Ambiente();
@@ -49,7 +49,7 @@ namespace Bralarex.Tests.Parte001
             Assert.Equal("", a.Utente()); // only on Windows NT
         }
 
-        [Fact] // J02
+        [Fact]
         public void AppSettingsScrittiNelConfigDelProgrammaERiletti()
         {
             File.WriteAllText(Path.Combine(dir, "prog.exe.config"),
@@ -61,27 +61,27 @@ namespace Bralarex.Tests.Parte001
             Assert.Contains("<add key=\"Lingua\" value=\"it\" />", File.ReadAllText(Path.Combine(dir, "prog.exe.config")));
         }
 
-        [Fact] // J03
+        [Fact]
         public void VersioneDiUnaDll()
         {
             var dll = Compila("lib.dll", "[assembly: System.Reflection.AssemblyVersion(\"2.5.1.7\")] class L { }");
             Assert.Equal("2.5.1.7", new AssemblyInfo().VersioneAssembly(dll));
         }
 
-        [Fact] // J04: kernel32 is absent here; the call reaches it
+        [Fact] // kernel32 is absent here; the call reaches it
         public void Win32ApiChiamaKernel32()
         {
             Assert.ThrowsAny<TypeLoadException>(() => new Win32Api().NumeroProcessori()); // Mono: no GetSystemInfo entry point
         }
 
-        [Fact] // J05
+        [Fact]
         public void OpzioneClienteDaTorvolorClientConfigIni()
         {
             File.WriteAllText(Path.Combine(dir, "TorvolorClientConfig.ini"), "; client\n[Server]\nPorta=1\n[Opzioni]\nServer = srv01\nPorta=8080\n");
             Assert.Equal("8080|srv01", Esegui("var c = new Bralarex.Funzioni.TorvolorClientConfig(); System.Console.Write(c.LeggiOpzioni(\"Porta\") + \"|\" + c.LeggiOpzioni(\"server\"));"));
         }
 
-        [Fact] // J06
+        [Fact]
         public async Task AggiornamentoDecisoEScaricato()
         {
             var v = new VersionControllerRemoto();

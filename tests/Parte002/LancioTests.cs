@@ -29,7 +29,7 @@ namespace Bralarex.Tests.Parte002
 
         string[] Righe() => File.Exists(log) ? File.ReadAllLines(log) : new string[0];
 
-        [Fact] // J07
+        [Fact]
         public void DocumentoApertoColProgrammaDellEstensione()
         {
             DatiAmbiente.Collega();
@@ -40,7 +40,7 @@ namespace Bralarex.Tests.Parte002
             Assert.Equal("rundll32.exe shimgvw.dll,ImageView_Fullscreen C:fotologo.jpg", Avvia(() => a.ApriFile(@"C:\foto\logo.jpg")));
         }
 
-        [Fact] // J08
+        [Fact]
         public void ProgrammiAvviatiConIlFile()
         {
             Assert.Equal("Excel.exe a.xls", Avvia(() => new LancioExcel("a.xls")));
@@ -55,7 +55,7 @@ namespace Bralarex.Tests.Parte002
             Assert.Equal("Word.exe /n e.doc", Avvia(() => new LancioFileApplicazione().RunFile("Word.exe", "/n e.doc")));
         }
 
-        [Fact] // J08: without Excel the sheet goes to SWRITER
+        [Fact] // without Excel the sheet goes to SWRITER
         public void ExcelAssenteRipiegaSuSwriter()
         {
             var path = Environment.GetEnvironmentVariable("PATH");
@@ -70,14 +70,14 @@ namespace Bralarex.Tests.Parte002
             finally { Environment.SetEnvironmentVariable("PATH", path); Directory.Delete(bin, true); }
         }
 
-        [Fact] // J09: the mailto: URL is not exposed, and Mono here cannot shell-execute it; the call gets that far
+        [Fact] // the mailto: URL is not exposed, and Mono here cannot shell-execute it; the call gets that far
         public void MailtoAlClientPredefinito()
         {
             var e = Assert.Throws<System.ComponentModel.Win32Exception>(() => new LancioDefaultMailClient().StartDefaultClient("a@b.it", "Ordine", "Testo"));
             Assert.Contains("StartWithShellExecuteEx", e.StackTrace);
         }
 
-        [Fact] // J10: AcroRd32's path from HKLM App Paths in Mono's registry files
+        [Fact] // AcroRd32's path from HKLM App Paths in Mono's registry files
         public void PdfStampatoSilenziosamente()
         {
             var reg = Path.Combine(Path.GetTempPath(), "p002-reg-" + Guid.NewGuid().ToString("N"));

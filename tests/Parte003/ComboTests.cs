@@ -9,7 +9,7 @@ namespace Bralarex.Tests.Parte003
 {
     public class ComboTests
     {
-        [Fact] // J13
+        [Fact]
         public void TipoEDriverSiScelgonoDaiCombo()
         {
             using (var f = new Form())
@@ -28,7 +28,7 @@ namespace Bralarex.Tests.Parte003
             }
         }
 
-        [Fact] // J14
+        [Fact]
         public void AliasOracleDaTnsnamesOra()
         {
             string dir = Path.Combine(Path.GetTempPath(), "p003-" + Guid.NewGuid().ToString("N"));

@@ -26,7 +26,7 @@ namespace Bralarex.Tests.Parte003
 
         static TabellaBralarex Ambiente(string file) => new TabellaBralarex("AMBIENTE", "", "CONTA", "SQLSERVER", 1, "SQLSERVERCE", "", file, 1, "", "");
 
-        [Fact] // J11
+        [Fact]
         public void PannelloMostraLeRigheDellaTabellaELaStringaDiConnessione()
         {
             Database.Esegui(db, "INSERT INTO AMBIENTE (CHIAVE, VALORE, CONTA) VALUES (@p0, @p1, @p2)", "LINGUA", "it", 1);
@@ -81,7 +81,7 @@ namespace Bralarex.Tests.Parte003
             Assert.False(w.Trova<Control>("txtFieldList").Enabled || w.Trova<ComboBox>("comboTipoDatabase").Enabled);
         }
 
-        [Fact] // J12
+        [Fact]
         public void ConfigurazioniSalvateCaricateECancellate()
         {
             P.Tab = Ambiente("/tmp/ditta.sdf");

@@ -10,7 +10,7 @@ namespace Bralarex.Tests.Parte004
     public class BralaRexGrid07Tests
     {
         [Fact]
-        public void J27_ColonneTipizzateEValoriDellaRigaCorrente()
+        public void ColonneTipizzateEValoriDellaRigaCorrente()
         {
             var ds = new DataSet();
             DataTable t = ds.Tables.Add("QUALUNQUE");

@@ -10,7 +10,7 @@ namespace Bralarex.Tests.Parte004
     public class ComboTests
     {
         [Fact]
-        public void J25_ValoreDaCoppieChiaveValoreDiUnXml()
+        public void ValoreDaCoppieChiaveValoreDiUnXml()
         {
             string xml = Path.GetTempFileName();
             File.WriteAllText(xml, "<righe><riga><chiave>ZZ</chiave><valore>Ultima</valore></riga><riga><chiave>AA</chiave><valore>Prima</valore></riga></righe>");
@@ -42,7 +42,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J26_UnitaDiTempoEUnaDiDueOpzioni()
+        public void UnitaDiTempoEUnaDiDueOpzioni()
         {
             var u = new ComboUnitaMisuraTempo();
             var ck = new UCck2("Gruppo", "Uno", "Due") { Left = 200 };

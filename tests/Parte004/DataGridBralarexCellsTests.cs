@@ -10,7 +10,7 @@ namespace Bralarex.Tests.Parte004
     public class DataGridBralarexCellsTests
     {
         [Fact]
-        public void J28_CellaOrarioConSelettoreECellaIcona()
+        public void CellaOrarioConSelettoreECellaIcona()
         {
             var g = new DataGridView { Width = 400, Height = 150, AllowUserToAddRows = false };
             g.Columns.Add(new DataGridViewColumn(new DataGridBralarexTimeCell(true)) { Name = "ORA" });

@@ -8,7 +8,7 @@ namespace Bralarex.Tests.Parte004
     public class DataOraTests
     {
         [Fact]
-        public void J20_DataComeAaaammgg()
+        public void DataComeAaaammgg()
         {
             var d = new BralaRexData();
             using (Schermo.Mostra(d))
@@ -28,7 +28,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J21_OrarioHhmmssEOrarioConDuePunti()
+        public void OrarioHhmmssEOrarioConDuePunti()
         {
             var t = new MecTimePicker();
             var b = new TxtBoxOrario { Left = 150, Controllo = true };

@@ -24,7 +24,7 @@ namespace Bralarex.Tests.Parte004
         static ToolStripItem Voce(ContextMenuStrip m, string testo) => m.Items.Cast<ToolStripItem>().First(i => i.Text == testo);
 
         [Fact]
-        public void J15_MostraDataSetDataViewEGerarchica()
+        public void MostraDataSetDataViewEGerarchica()
         {
             var g1 = new GrigliaBralarex001();
             g1.Columns.Add(new DataGridViewTextBoxColumn { Name = "CODICE", DataPropertyName = "CODICE" });
@@ -51,7 +51,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J16_EsportaGrigliaInExcelEHtml()
+        public void EsportaGrigliaInExcelEHtml()
         {
             string cartella = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
@@ -103,7 +103,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J17_CopiaRigaNegliAppunti()
+        public void CopiaRigaNegliAppunti()
         {
             var g = new GrigliaBralarex001();
             g.Columns.Add(new DataGridViewTextBoxColumn { Name = "CODICE", DataPropertyName = "CODICE" });

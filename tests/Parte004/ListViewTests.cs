@@ -24,7 +24,7 @@ namespace Bralarex.Tests.Parte004
         static ContextMenuStrip Menu(ListView lv) => lv.ContextMenuStrip;
 
         [Fact]
-        public void J16_EsportaListeInExcelEHtml()
+        public void EsportaListeInExcelEHtml()
         {
             string cartella = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
@@ -61,7 +61,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J18_OrdinaCliccandoLaColonna()
+        public void OrdinaCliccandoLaColonna()
         {
             var l1 = Riempi(new BralaRexListView());
             var l2 = Riempi(new BralaRexListView2 { Left = 200 });
@@ -79,7 +79,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J19_SalvaERipristinaOrdineELarghezzaColonne()
+        public void SalvaERipristinaOrdineELarghezzaColonne()
         {
             string nome = "test" + Guid.NewGuid().ToString("N");
             string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Bralarex", "Ambiente", nome + ".xml");

@@ -25,7 +25,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J23_ChiedeStringaONumero()
+        public void ChiedeStringaONumero()
         {
             string valore = "iniziale";
             using (Rispondi("nuovo", true))

@@ -10,7 +10,7 @@ namespace Bralarex.Tests.Parte004
     public class TextBoxTests
     {
         [Fact]
-        public void J22_CaselleDecimaliETipizzate()
+        public void CaselleDecimaliETipizzate()
         {
             string sep = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
             var dbl = new TextBoxBralarexDouble();
@@ -38,7 +38,7 @@ namespace Bralarex.Tests.Parte004
         }
 
         [Fact]
-        public void J24_NoteConMarcatoriBR()
+        public void NoteConMarcatoriBR()
         {
             var n = new TextBoxMecNoteDB();
             var nn = new TextBoxMecNoteDBNormal { Left = 200 };

@@ -8,7 +8,7 @@ namespace Bralarex.Tests.Parte005
     public class ComboColonneTests
     {
         [Fact]
-        public void J29_ScegliColonnaDelFoglio()
+        public void ScegliColonnaDelFoglio()
         {
             var alf = new ComboColonneAlf();
             var num = new ComboColonneAlfInt { Left = 150 };

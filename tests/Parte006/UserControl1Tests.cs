@@ -10,7 +10,7 @@ namespace Bralarex.Tests.Parte006
     public class UserControl1Tests
     {
         [Fact]
-        public void J15_ControlloDiEsempioConGriglia()
+        public void ControlloDiEsempioConGriglia()
         {
             var uc = new UserControl1();
             using (Schermo.Mostra(uc))

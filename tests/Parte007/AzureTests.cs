@@ -5,7 +5,7 @@ namespace Bralarex.Tests.Parte007
 {
     public class AzureTests
     {
-        [Fact] // J30
+        [Fact]
         public void EntitaConChiaviESenzaAltriCampi()
         {
             var s = new BralarexSoftware("Gestionale", "3.2");

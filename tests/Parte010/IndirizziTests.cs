@@ -14,7 +14,7 @@ namespace Bralarex.Tests.Parte010
     /// </summary>
     public class IndirizziTests
     {
-        [Fact] // J74
+        [Fact]
         public void IndirizzoEmailColoratoValidatoEInviato()
         {
             using (var f = new Finestra<TextBoxMecEmailAddress>(c => c.Obbligatorio = true))
@@ -44,7 +44,7 @@ namespace Bralarex.Tests.Parte010
             }
         }
 
-        [Fact] // J75
+        [Fact]
         public void IndirizzoWebApertoNelBrowser()
         {
             using (var f = new Finestra<TextBoxMecWebAddress>())

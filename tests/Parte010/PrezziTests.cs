@@ -17,7 +17,7 @@ namespace Bralarex.Tests.Parte010
         public PrezziTests() { Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT"); }
         public void Dispose() { Thread.CurrentThread.CurrentCulture = prima; }
 
-        [Fact] // J71
+        [Fact]
         public void RigaPrezzataConScontiIvaEMagazzino()
         {
             using (var f = new Finestra<TextQtaValore>())
@@ -43,7 +43,7 @@ namespace Bralarex.Tests.Parte010
             }
         }
 
-        [Fact] // J72
+        [Fact]
         public void PannelloRiceveGliScontiDalleCaselle()
         {
             using (var f = new Finestra<PanelloQtaValoreSconto>())
@@ -66,7 +66,7 @@ namespace Bralarex.Tests.Parte010
             }
         }
 
-        [Fact] // J73
+        [Fact]
         public void ListeConTotaleESommaSpuntataMaggiorata()
         {
             using (var f = new Finestra<ListaSommaValori>())

@@ -39,7 +39,7 @@ namespace Bralarex.Tests.Parte011
 
         static int Numero(DataTable t, string valore) => t.Rows.Cast<DataRow>().Where(r => r[0].ToString() == valore).Select(r => (int)r["NUMERO"]).Single();
 
-        [Fact] // J68
+        [Fact]
         public void ScansioneInventarioOpzioniECancellazione()
         {
             using (var f = new Finestra<TreevViewDirValtaVioompleta>(c => c.NomefileConfigXML = opzioni))
@@ -81,7 +81,7 @@ namespace Bralarex.Tests.Parte011
             }
         }
 
-        [Fact] // J68: the twin control, filtered by extension
+        [Fact] // the twin control, filtered by extension
         public void ScansioneFiltrataPerEstensione()
         {
             using (var f = new Finestra<TreevViewDirValtaVioompleta2>(c => c.NomefileConfigXML = opzioni))

@@ -17,7 +17,7 @@ namespace Bralarex.Tests.Parte011
         public GrigliaAlberoFileTests() { Directory.CreateDirectory(cartella); }
         public void Dispose() { Directory.Delete(cartella, true); }
 
-        [Fact] // J69
+        [Fact]
         public void FileFiltratiECancellatiDallaGriglia()
         {
             var dt = new DataTable("CONTENUTO");
@@ -49,7 +49,7 @@ namespace Bralarex.Tests.Parte011
             }
         }
 
-        [Fact] // J70
+        [Fact]
         public void AlberoDaFileIndiceETrascinamento()
         {
             var indice = Path.Combine(cartella, "rami.txt");
