@@ -16,7 +16,7 @@ CREATE TABLE ORDCLIRIGHE (CONTA INT NOT NULL PRIMARY KEY, ANNO INT, NUMERO INT, 
   DATACREAZIONE INT DEFAULT 0, DATAMODIFICA INT DEFAULT 0, UTENTE INT DEFAULT 1);
 
 -- 013 tables
--- Tables read and written by 013_ValtaVioTabelle, columns as its queries use them.
+-- Tables read and written by part 013, columns as its queries use them.
 
 -- VAT registers: TabellaRegistriIVA (ULTIMOMESE takes its default when a new year is opened)
 CREATE TABLE REGISTRIIVA (ANNO INT NOT NULL, REGISTRO NVARCHAR(10) NOT NULL, ULTIMONUMERO INT DEFAULT 0,
