@@ -88,17 +88,19 @@ namespace Bralarex.Tests.Parte003
             this["txtTableName"] = "AMBIENTE";
             P.FieldTable = "CHIAVE, VALORE";
             this["comboConfig"] = "Ambiente";
+            Connessione.Pwd = "segreta";
             P.SalvaConfig(P.Name);
             Assert.Contains("nome=\"Ambiente\"", File.ReadAllText(FileConfig));
+            Assert.DoesNotContain("segreta", File.ReadAllText(FileConfig));   // the password is not kept as typed
 
             this["txtTableName"] = "ALTRA";
             P.FieldTable = "*";
-            Connessione.DatabaseName = "";
+            Connessione.DatabaseName = Connessione.Pwd = "";
             var combo = w.Trova<ComboBox>("comboConfig");
             combo.SelectedValue = "Default";
             combo.SelectedValue = "Ambiente";
-            Assert.Equal(new[] { "AMBIENTE", "CHIAVE, VALORE", "/tmp/ditta.sdf", "SQLSERVERCE" },
-                new[] { this["txtTableName"], P.FieldTable, Connessione.DatabaseName, Connessione.DriveDatabase });
+            Assert.Equal(new[] { "AMBIENTE", "CHIAVE, VALORE", "/tmp/ditta.sdf", "SQLSERVERCE", "segreta" },
+                new[] { this["txtTableName"], P.FieldTable, Connessione.DatabaseName, Connessione.DriveDatabase, Connessione.Pwd });
 
             Clic("btnDelConfig");
             Assert.DoesNotContain("nome=\"Ambiente\"", File.ReadAllText(FileConfig));

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -352,7 +353,7 @@ namespace Bralarex.UserContols.Cs
             fileout.WriteString("this.pannelStringaConnessioneDB1.Pwd");
             fileout.WriteEndAttribute();
             fileout.WriteStartAttribute("value");
-            fileout.WriteString(pannelStringaConnessioneDB1.Pwd.ToString());
+            fileout.WriteString(ProteggiPwd(pannelStringaConnessioneDB1.Pwd.ToString()));
             fileout.WriteEndAttribute();
             fileout.WriteEndElement();
             
@@ -440,7 +441,7 @@ namespace Bralarex.UserContols.Cs
                 PlayerNode.AppendChild(CreaNodo(xmlDoc, "this.pannelStringaConnessioneDB1.UserName", pannelStringaConnessioneDB1.UserName.ToString()));
 
                 // Creiamo un elemento "Option" sotto "Options":
-                PlayerNode.AppendChild(CreaNodo(xmlDoc, "this.pannelStringaConnessioneDB1.Pwd", pannelStringaConnessioneDB1.Pwd.ToString()));
+                PlayerNode.AppendChild(CreaNodo(xmlDoc, "this.pannelStringaConnessioneDB1.Pwd", ProteggiPwd(pannelStringaConnessioneDB1.Pwd.ToString())));
 
 
                 // Creiamo un elemento "Option" sotto "Options":
@@ -478,6 +479,29 @@ namespace Bralarex.UserContols.Cs
             xmlAttrib1.Value = valore;
             node1.Attributes.Append(xmlAttrib1);
             return node1;
+        }
+
+        /// <summary>
+        /// The password goes into the setup file protected for the current user (DPAPI), as Base64.
+        /// </summary>
+        private static string ProteggiPwd(string pwd)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(pwd), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// A value that does not unprotect, as in setups saved with the plain password, is read as written.
+        /// </summary>
+        private static string LeggiPwd(string valore)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(valore), null, DataProtectionScope.CurrentUser));
+            }
+            catch
+            {
+                return valore;
+            }
         }
 
         private void btnSaveConfig_Click(object sender, EventArgs e)
@@ -645,7 +669,7 @@ namespace Bralarex.UserContols.Cs
                        }
                        if (nodes.Attributes["nome"].Value == "this.pannelStringaConnessioneDB1.Pwd")
                        {
-                           pannelStringaConnessioneDB1.Pwd = nodes.Attributes["value"].Value.ToString();
+                           pannelStringaConnessioneDB1.Pwd = LeggiPwd(nodes.Attributes["value"].Value.ToString());
                        }
 
                     }
