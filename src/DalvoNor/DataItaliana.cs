@@ -511,29 +511,24 @@ namespace DalvoNor
 			string nuovaora = Strings.Mid(helpora, 1, 2);
 			string nuovominuti = Strings.Mid(helpora, 3, 2);
 			string nuovisecondi = Strings.Mid(helpora, 5, 2);
-			// An hour above 23 is read as a value one digit too long: every field shifts right by
-			// one digit, so "250000" becomes hour 02, minutes 50, seconds 00.
+			// An hour above 23, or minutes or seconds above 59, make the time invalid, so that
+			// CorreggiOrario and DammiOrarioValido can repair it.
 			if (Convert.ToInt32(nuovaora) > 23)
 			{
-				//dovrei duminuire di una cifra
-				nuovisecondi = nuovominuti.Substring(1, 1) + nuovisecondi.Substring(0, 1);
-				nuovominuti = nuovaora.Substring(1, 1) + nuovominuti.Substring(0, 1);
-				nuovaora = "0" + nuovaora.Substring(0, 1);
+				return false;
 			}
-			// Minutes or seconds above 59 are forced to "00" before the DateTime test, so those
-			// values pass as valid.
 			if (nuovominuti.Length > 1)
 			{
 				if (Convert.ToInt32(nuovominuti) > 59)
 				{
-					nuovominuti = "00";
+					return false;
 				}
 			}
 			if (nuovisecondi.Length > 1)
 			{
 				if (Convert.ToInt32(nuovisecondi) > 59)
 				{
-					nuovisecondi = "00";
+					return false;
 				}
 			}
 			// Validity is decided by whether DateTime accepts the parts; a non-numeric field
@@ -622,7 +617,8 @@ namespace DalvoNor
 			{
 				if (Convert.ToInt32(nuovisecondi) - 60 >= 0)
 				{
-					nuovominuti = (Convert.ToInt32(nuovominuti) + 1 + (Convert.ToInt32(nuovisecondi) - 60)).ToString();
+					nuovominuti = (Convert.ToInt32(nuovominuti) + 1).ToString("00");
+					nuovisecondi = (Convert.ToInt32(nuovisecondi) - 60).ToString();
 					if (Strings.Len(nuovisecondi) == 1)
 					{
 						nuovisecondi = "0" + nuovisecondi;
@@ -630,7 +626,8 @@ namespace DalvoNor
 				}
 				if (Convert.ToInt32(nuovominuti) - 60 >= 0)
 				{
-					nuovaora = (Convert.ToInt32(nuovaora) + 1 + (Convert.ToInt32(nuovominuti) - 60)).ToString();
+					nuovaora = (Convert.ToInt32(nuovaora) + 1).ToString("00");
+					nuovominuti = (Convert.ToInt32(nuovominuti) - 60).ToString();
 					if (Strings.Len(nuovominuti) == 1)
 					{
 						nuovominuti = "0" + nuovominuti;
@@ -638,7 +635,7 @@ namespace DalvoNor
 				}
 				if (Convert.ToInt32(nuovaora) - 24 >= 0)
 				{
-					nuovaora = (Convert.ToInt32(nuovaora) - 60).ToString();
+					nuovaora = (Convert.ToInt32(nuovaora) - 24).ToString();
 					if (Strings.Len(nuovaora) == 1)
 					{
 						nuovaora = "0" + nuovaora;

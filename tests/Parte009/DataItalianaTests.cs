@@ -50,5 +50,17 @@ namespace Bralarex.Tests.Parte009
             Assert.Equal(60, d.DiffOre(3000, 13000));
             Assert.Equal("2H : 15'", d.calcolaore(135.0));
         }
+
+        [Fact]
+        public void OrariFuoriScalaRifiutatiECorretti()
+        {
+            var d = new DataItaliana();
+            Assert.False(d.ControllaOrario("087500"));
+            Assert.False(d.ControllaOrario("250000"));
+            Assert.Equal("00:00:00", d.Forario("083075"));
+            Assert.Equal(91500, d.CorreggiOrario("087500"));     // minutes carry into the hour
+            Assert.Equal(83115, d.CorreggiOrario("083075"));     // seconds carry into the minutes
+            Assert.Equal(10000, d.CorreggiOrario("250000"));     // hour 25 wraps to 01
+        }
     }
 }

@@ -47,5 +47,16 @@ namespace Bralarex.Tests.Parte012
             Assert.Equal("2H : 15'", TimeClassStatic.calcolaore(135.0));
             Assert.Equal(1.5, t.calcolaoreCentesimi(90));
         }
+
+        [Fact]
+        public void OrariFuoriScalaNonValidi()
+        {
+            var t = new TimeClass();
+            Assert.Equal("08:30:15", t.Forario("083015"));
+            Assert.Equal("00:00:00", t.Forario("086500"));
+            Assert.False(t.ControllaOrario("250000"));
+            Assert.False(TimeClassStatic.ControllaOrario("083075"));
+            Assert.Equal("00:00:00", TimeClassStatic.Forario("250000"));
+        }
     }
 }

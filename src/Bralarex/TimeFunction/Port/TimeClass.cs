@@ -511,24 +511,17 @@ namespace Bralarex.TimeFunction.Port
 			string minuti = mostraMinutiItaliano(campoora);
 			string secondi = mostraSecondiItaliano(campoora);
 
-			//In caso le ore siano superiori a 24 sposta della posizione una cifra per assicurarsi che 
-			//nella stringa non venga inserito un valore non formattato bene
+			// Hours above 23, or minutes or seconds above 59, make the time invalid.
 			if(Convert.ToInt32(ore)>23)
 			{
-				// The digits shift one place to the right. For example, ore "25", minuti "30",
-				// secondi "00" become 02, 53, 00.
-				secondi = minuti.Substring(1,1) + secondi.Substring(0,1);
-				minuti = ore.Substring(1,1) + minuti.Substring(0,1);
-				ore = "0" + ore.Substring(0,1);
+				return false;
 			}
-			//Minuti Correzioni
+			//Minuti
 			if(minuti.Length>1)
 			{
 				if(Convert.ToInt32(minuti) > 59)
 				{
-					// Minutes or seconds above 59 are replaced by 00 before the check, so they do
-					// not by themselves make the time fail.
-					minuti="00";
+					return false;
 				}
 			}
 				//Secondi 
@@ -536,7 +529,7 @@ namespace Bralarex.TimeFunction.Port
 			{
 				if(Convert.ToInt32(secondi)>59)
 				{
-					secondi="00";
+					return false;
 				}
 			}
 			try 

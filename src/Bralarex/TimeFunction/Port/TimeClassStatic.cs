@@ -586,25 +586,20 @@ namespace Bralarex.TimeFunction.Port
             string minuti = mostraMinutiItaliano(campoora);
             string secondi = mostraSecondiItaliano(campoora);
 
-            // An hour above 23 is taken to mean the string was padded wrongly, so every digit is
-            // moved one place to the right. Example: "245" is read as hour 24, which becomes 02,
-            // minutes 45 and seconds 00 (the minutes and seconds are rebuilt from the fields).
+            // Hours above 23, or minutes or seconds above 59, fail the check.
             if ((Convert.ToInt32(ore) > 23))
             {
-                secondi = minuti.Substring(1, 1) + secondi.Substring(0, 1);
-                minuti = ore.Substring(1, 1) + minuti.Substring(0, 1);
-                ore = "0" + ore.Substring(0, 1);
+                return false;
             }
             if (minuti.Length > 1)
             {
-                // Minutes or seconds above 59 are set to zero instead of failing the check.
                 if ((Convert.ToInt32(minuti) > 59))
-                    minuti = "00";
+                    return false;
             }
             if (secondi.Length > 1)
             {
                 if ((Convert.ToInt32(secondi) > 59))
-                    secondi = "00";
+                    return false;
             }
             try
             {
@@ -951,8 +946,7 @@ namespace Bralarex.TimeFunction.Port
         {
             string tt = "";
             tt = mostraOraItaliano(campoora) + ":" + mostraMinutiItaliano(campoora) + ":" + mostraSecondiItaliano(campoora);
-            // The text is built before validation, so the fix-ups ControllaOrario makes for hours
-            // above 23 are not reflected; an invalid time returns "00:00:00".
+            // The text is built before validation; an invalid time returns "00:00:00".
             if (ControllaOrario(campoora))
             {
                 return tt;
