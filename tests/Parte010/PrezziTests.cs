@@ -88,6 +88,7 @@ namespace Bralarex.Tests.Parte010
                 riga("A").Checked = true;
                 Assert.Equal("60,0", totale.Text);                       // 50 +20%
                 f.Ctl.Add("B", 10);                                       // rows come back unticked
+                Assert.Equal("0", totale.Text);
                 riga("B").Checked = true;
                 Assert.Equal("12,0", totale.Text);                       // the sum starts again: not 72
                 f.Trova<NumericUpDown>("numericUpDown1").Value = 0;

@@ -20,7 +20,7 @@ namespace Bralarex.UserControls
         private double dTotale = 0;
         /// <summary>
         /// Running sum of the ticked rows, before the markup is applied. ItemCheck changes it;
-        /// Clear and Disegna (which rebuilds the rows unticked) zero it.
+        /// Clear and Disegna (which rebuilds the rows unticked) zero it and the shown total.
         /// </summary>
         private double dTotaleParziale = 0;
         private System.Collections.Hashtable hasch;
@@ -90,6 +90,7 @@ namespace Bralarex.UserControls
             bralaRexListView1.Items.Clear();
             dTotale = 0;
             dTotaleParziale = 0;
+            txtTotale.Text = "0";
             // Rows are rebuilt unticked, and the TOTALE row is added last, as in ListaSommaValori.
             foreach (string sChiave in hasch.Keys)
             {
