@@ -65,6 +65,7 @@ namespace Bralarex.Tests.Parte011
                 var leggimi = nodo.Nodes.Cast<TreeViewDirNode>().Single(n => n.Text == "leggimi");
                 var punto = new System.Drawing.Point(leggimi.Bounds.X + 2, leggimi.Bounds.Y + 2);
                 Schermo.Evento(albero, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, punto.X, punto.Y, 0));
+                Assert.False(f.Campo<ToolStripMenuItem>("toolStripMenuCancella").Enabled);   // AbilitaCancella starts false
                 c.AbilitaCancella = true;
                 Finestra<TreeView>.RispondiA(f.Campo<ToolStripMenuItem>("toolStripMenuCancella").PerformClick, "Yes");
                 Assert.False(File.Exists(Path.Combine(radice, "leggimi")));

@@ -32,6 +32,9 @@ namespace Bralarex.Tests.Parte011
                 var g = f.Trova<GrigliaBralarex001>("grigliaBralarex0011");
                 bool fatto = false;
                 f.Ctl.EseguitaCancellazione += (s, e) => fatto = true;
+                var cancella = g.contextMenuStrip1.Items.Cast<ToolStripItem>().Single(i => i.Text == "Cancella");
+                Assert.False(cancella.Enabled);                               // AbilitaCancella starts false
+                f.Ctl.NomeFileFiltro = "a.txt";                               // a filter before any data: no error
                 f.Ctl.Disegna(dt);
                 Assert.Equal(3, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 f.Ctl.NomeEstensioneFiltro = "txt";
@@ -41,7 +44,6 @@ namespace Bralarex.Tests.Parte011
                 f.Ctl.NomeCodiceFiltro = "b";
                 g.Rows[0].Selected = true;
                 f.Ctl.AbilitaCancella = true;
-                var cancella = g.contextMenuStrip1.Items.Cast<ToolStripItem>().Single(i => i.Text == "Cancella");
                 Finestra<GrigliaFile>.RispondiA(cancella.PerformClick, "Yes");
                 Assert.False(File.Exists(Path.Combine(cartella, "b.txt")));
                 Assert.Equal(0, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)); // the deleted file loses its row

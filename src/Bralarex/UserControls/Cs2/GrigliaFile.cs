@@ -95,6 +95,7 @@ namespace Bralarex.UserControls.Cs2
             this.toolStripCancella.Name = "toolStripCancella";
             this.toolStripCancella.Size = new System.Drawing.Size(150, 22);
             this.toolStripCancella.Text = "Cancella";
+            this.toolStripCancella.Enabled = abilitaCancella;
             this.toolStripCancella.Click += new System.EventHandler(this.toolStripCancella_Click);
 
             this.grigliaBralarex001.contextMenuStrip1.Items.Add(this.toolStripCancella);
@@ -148,7 +149,7 @@ namespace Bralarex.UserControls.Cs2
         {
             if ((valore.Trim().Length > 0) && (campo.Trim().Length > 0))
             {
-                if (grigliaBralarex001.dst.Tables[0] != null)
+                if (grigliaBralarex001.dst != null && grigliaBralarex001.dst.Tables[0] != null)
                 {
                     string c = "{0} = '{1}'";
                     c = string.Format(c, campo, valore.Replace("'", "''"));

@@ -1279,6 +1279,7 @@ namespace Bralarex.UserControls.Cs2
 			this.toolStripMenuCancella.Name = "toolStripMenuCancella";
 			this.toolStripMenuCancella.Size = new System.Drawing.Size(259, 46);
 			this.toolStripMenuCancella.Text = "Cancella";
+			this.toolStripMenuCancella.Enabled = false;
 			this.toolStripMenuCancella.Click += new System.EventHandler(this.toolStripMenuCancella_Click);
 			// 
 			// toolStripMenuScanThisDir
