@@ -38,8 +38,13 @@ namespace Bralarex.Tests.Parte012
                 Assert.Equal(2, tab.CaricaListaNodi(tab.CercaNodoXPath("/ORDINE")).Count);
                 tab.ScansioneAlbero();
                 Assert.StartsWith("RIGA\nART\n", tab.MyStringWriter.ToString().Replace("\r", ""));
+
+                File.WriteAllText(file + ".2", "<ORDINE><RIGA n=\"1\"><ART>BULLONE</ART></RIGA></ORDINE>");
+                xml.NomeFile = tab.NomeFile = file + ".2";                // another file after a load: both twins read it
+                Assert.True(xml.CaricaFileXmlBool() && tab.CaricaFileXmlBool());
+                Assert.Equal(("BULLONE", "BULLONE"), (xml.CercaNodoXPath("//ART").InnerText, tab.CercaNodoXPath("//ART").InnerText));
             }
-            finally { File.Delete(file); }
+            finally { File.Delete(file); File.Delete(file + ".2"); }
         }
 
         [Fact]

@@ -153,7 +153,7 @@ namespace ValtaVio.Xml
         {
             if (File.Exists(sNomeFile))
             {
-                LoadXMLFromFile();
+                LoadXMLFromFile(true);
                 return true;
             }
             else

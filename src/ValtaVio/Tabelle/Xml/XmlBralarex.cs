@@ -157,11 +157,10 @@ namespace ValtaVio.Tabelle.Xml
         /// </returns>
         public bool CaricaFileXmlBool()
         {
-            // True means the file exists, not that it was reloaded: an already loaded document is
-            // kept as is.
+            // The file is read again, so a NomeFile changed after an earlier load takes effect.
             if (File.Exists(sNomeFile))
             {
-                LoadXMLFromFile();
+                LoadXMLFromFile(true);
                 return true;
             }
             else
