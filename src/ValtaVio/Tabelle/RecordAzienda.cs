@@ -256,8 +256,8 @@ namespace ValtaVio.Tabelle
 
 
         /// <summary>
-        /// Loads the settings for the company in Codice. Every exception is swallowed. NomeAzienda
-        /// is set only when the local load finishes without throwing.
+        /// Loads the settings for the company in Codice. An exception is shown to the user, as the
+        /// tabelle.xml read does. NomeAzienda is set only when the local load finishes without throwing.
         /// </summary>
         public void ImpostazioniIniziali()
         {
@@ -269,8 +269,9 @@ namespace ValtaVio.Tabelle
 
                 DatabaseBralarex.NomeAzienda = Codice;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
             }
             
         }
@@ -430,7 +431,7 @@ namespace ValtaVio.Tabelle
 
 
             // This read is outside the try above, so a failure reading ditte.xml propagates to the
-            // caller. Callers such as ImpostazioniIniziali swallow it.
+            // caller. ImpostazioniIniziali shows it to the user.
             xmlDitte = new XmlBralarex(mypath+@"\data\ambiente\ditte.xml");
 
 
