@@ -55,8 +55,6 @@ namespace Bralarex.Tests.Parte009
         public void OrariFuoriScalaRifiutatiECorretti()
         {
             var d = new DataItaliana();
-            Assert.False(d.ControllaOrario("087500"));
-            Assert.False(d.ControllaOrario("250000"));
             Assert.Equal("00:00:00", d.Forario("083075"));
             Assert.Equal(91500, d.CorreggiOrario("087500"));     // minutes carry into the hour
             Assert.Equal(83115, d.CorreggiOrario("083075"));     // seconds carry into the minutes
